@@ -1,0 +1,1672 @@
+internal partial class Module1
+{
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static int InitializeFlag;
+
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static Language.Progress SavedProgressA;
+
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static Language.Progress SavedProgressB;
+
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static int InitializationCount;
+
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static bool ShutdownPending;
+
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static Language.Progress SavedProgressC;
+
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static Language.Progress SavedProgressD;
+
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static unsafe delegate*<void>* __onexitend_app_domain;
+
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal unsafe static void* ManagedValueHandle;
+
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static int LockDepth;
+
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static ulong __exit_list_size_app_domain;
+
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static unsafe delegate*<void>* __onexitbegin_app_domain;
+
+    [System.Runtime.InteropServices.DllImport("KERNEL32.dll", EntryPoint = "DecodePointer")]
+    [System.Security.SecurityCritical]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    [System.Runtime.ConstrainedExecution.ReliabilityContract(System.Runtime.ConstrainedExecution.Consistency.WillNotCorruptState, System.Runtime.ConstrainedExecution.Cer.Success)]
+    public static extern unsafe void* DecodePointer(void* _Ptr);
+
+    [System.Runtime.InteropServices.DllImport("KERNEL32.dll", EntryPoint = "EncodePointer")]
+    [System.Security.SecurityCritical]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    [System.Runtime.ConstrainedExecution.ReliabilityContract(System.Runtime.ConstrainedExecution.Consistency.WillNotCorruptState, System.Runtime.ConstrainedExecution.Cer.Success)]
+    public static extern unsafe void* EncodePointer(void* _Ptr);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void* Allocate(ulong bufSize);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void SizedDelete(void* p0, ulong p1);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void delete(void* p0, ulong p1);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void SizedDeleteObject(std.RefCountObject* bufSize, ulong arg1);
+
+    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal extern static unsafe void* memmove(void* p0, void* p1, ulong p2);
+
+    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal extern static unsafe void* GetProcessHeap();
+
+    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal extern static unsafe void* HeapAlloc(void* p0, uint p1, ulong p2);
+
+    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal extern static unsafe int HeapFree(void* p0, uint p1, void* p2);
+
+    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal extern static unsafe void* HeapReAlloc(void* p0, uint p1, void* p2, ulong p3);
+
+    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal extern static unsafe ulong HeapSize(void* p0, uint p1, void* p2);
+
+    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal extern static unsafe int HeapDestroy(void* p0);
+
+    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal extern static unsafe void _CxxThrowException(void* p0, _s__ThrowInfo* p1);
+
+    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal extern static unsafe int* _errno();
+
+    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal extern static void _invalid_parameter_noinfo();
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe BelretecMgdException* ConstructManagedException(BelretecMgdException* ResultThrowSiteNoInline, StringBufferHandle* pExecution, StringBufferHandle* pPath, StringBufferHandle* pReference, StringBufferHandle* pOrgAx, int* __V8);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void DisposeManagedException(BelretecMgdException* a);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe BelretecMgdSQLiteException* ConstructManagedSQLiteException(BelretecMgdSQLiteException* ResultThrowSiteNoInline, int* nError, StringBufferHandle* pExecution, StringBufferHandle* pPath, StringBufferHandle* pReference, StringBufferHandle* pOrgAx, int* __V8);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void DisposeManagedSQLiteException(BelretecMgdSQLiteException* a);
+
+    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal extern static unsafe int VariantClear(tagVARIANT* pvarg);
+
+    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal extern static unsafe void VariantInit(tagVARIANT* pvarg);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern void _com_issue_error(int arg0);
+
+    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal extern static unsafe int VariantCopy(tagVARIANT* pvargDest, tagVARIANT* pvargSrc);
+
+    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal extern static unsafe void __std_exception_destroy(__std_exception_data* a);
+
+    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal extern static unsafe void __std_exception_copy(__std_exception_data* a, __std_exception_data* b);
+
+    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal extern static void _invalid_parameter_noinfo_noreturn();
+
+    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal extern static unsafe void FreeNativeString(sbyte* p0);
+
+    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal extern static unsafe void __CxxUnregisterExceptionObject(void* Cookie, int FrameDetection);
+
+    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal extern static int __CxxQueryExceptionSize();
+
+    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal extern static unsafe int __CxxDetectRethrow(void* a);
+
+    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal extern static unsafe int __CxxRegisterExceptionObject(void* Cookie, void* FrameInfo);
+
+    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal extern static unsafe int __CxxExceptionFilter(void* ExceptionPointers, void* TypeDescriptor, int CatchingTypeIdentifier, void* ThrowingModuleExceptionObjectFrameOffset);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe std.ObjectPointer* CopyStdObject(std.ObjectPointer* ResultThrowSiteNoInline);
+
+    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal extern static unsafe int CopyWideMemory(char* _Destination, ulong _DestinationCount, char* _Source, ulong _SourceCount);
+
+    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal extern static unsafe HRSRC__* FindResourceW(HINSTANCE__* __formal, char* __formal1, char* __formal2);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe HINSTANCE__* LoadStringModule(ATL.CAtlBaseModule* ResultThrowSiteNoInline, int nResID);
+
+    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal extern static unsafe HRSRC__* FindResourceExW(HINSTANCE__* __formal, char* __formal1, char* __formal2, ushort wLanguage);
+
+    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal extern static unsafe void* LoadResource(HINSTANCE__* __formal, HRSRC__* __formal1);
+
+    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal extern static unsafe void* LockResource(void* hResData);
+
+    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal extern static unsafe uint SizeofResource(HINSTANCE__* __formal, HRSRC__* __formal1);
+
+    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal extern static unsafe int MultiByteToWideChar(uint CodePage, uint Flags, sbyte* MultiByteStr, int MultiByteCount, char* WideCharStr, int WideCharCount);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void* AllocateRaw(ulong size);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void Deallocate(void* p0);
+
+    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal extern static unsafe int WideCharToMultiByte(uint CodePage, uint Flags, char* WideCharStr, int WideCharCount, sbyte* MultiByteStr, int MultiByteCount, sbyte* DefaultChar, int* UsedDefaultChar);
+
+    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal extern static unsafe ulong GetLocaleIdHash(std.locale.id* _Stringize);
+
+    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal extern static unsafe bool TestLocaleChar(std.CharType* traits_type, short arg0, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U2)] char arg1);
+
+    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal extern static unsafe ulong RegisterLocaleFacets(std.locale.facet** this_ptr, std.locale* _Locvar);
+
+    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal extern static unsafe int __std_type_info_compare(__std_type_info_data* _Lhs, __std_type_info_data* _Rhs);
+
+    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal extern static unsafe void FreeNarrowBuffer(sbyte* _What);
+
+    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal extern static unsafe int CompareWideStringIgnoreCase(char* _String1, char* _String2);
+
+    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal extern static unsafe std.locale._Locimp* GetLocaleImplementation();
+
+    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal extern static unsafe std.locale._Locimp* CreateLocaleImplementation([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool argument2sent);
+
+    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal extern static unsafe void ReleaseLockit(std._Lockit* this_ptr);
+
+    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal extern static unsafe std._Lockit* AcquireLockit(std._Lockit* this_ptr, int arg1);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe int InitCriticalSection(_RTL_CRITICAL_SECTION* arg0, uint arg1, uint arg2);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe ATL.CAtlComModule* InitComModule(ATL.CAtlComModule* ResultThrowSiteNoInline);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void TermComModule(ATL.CAtlComModule* a);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void RegisterComModule(ATL.CAtlComModule* a);
+
+    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal extern static unsafe void FreeMemory(void* p0);
+
+    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal extern static unsafe int __FrameUnwindFilter(_EXCEPTION_POINTERS* arg0);
+
+    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal extern static unsafe void** __current_exception_context();
+
+    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal extern static void terminate();
+
+    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal extern static unsafe void** __current_exception();
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void* _getFiberPtrId();
+
+    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal extern static void _cexit();
+
+    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal extern static void Sleep(uint dwMilliseconds);
+
+    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal extern static void abort();
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern void __security_init_cookie();
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern void _Init_thread_wait_v2();
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern void _Init_thread_notify();
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern void _Init_thread_unlock();
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern void _Init_thread_lock();
+
+    internal unsafe static void ReleaseRefCount(std._Ref_count_base* __formal)
+    {
+    }
+
+    internal unsafe static void* GetRefCountBase(std._Ref_count_base* __formal, type_info* __formal1)
+    {
+        return null;
+    }
+
+    internal unsafe static BelretecSystem.Data.Common.DbProviderFactory* GetFactoryFromHolder(std.FactoryHolder* _Ptr)
+    {
+        return (BelretecSystem.Data.Common.DbProviderFactory*)*(long*)_Ptr;
+    }
+
+    internal unsafe static StringBufferHandle* AssignWideString(StringBufferHandle* _Str, char* pszSrc)
+    {
+        SetWideString((StringHandle*)_Str, pszSrc);
+        return _Str;
+    }
+
+    internal unsafe static StringBufferHandle* InitStringManager(StringBufferHandle* _Str)
+    {
+        ATL.IAtlStringMgr* manager = GetStringManager();
+        AttachStringManager((StringHandle*)_Str, manager);
+        return _Str;
+    }
+
+    internal unsafe static BelretecSystem.Data.Common.DbProviderFactory* GetFactoryFromPointer(std.FactoryPointer* _Ptr)
+    {
+        return (BelretecSystem.Data.Common.DbProviderFactory*)*(long*)_Ptr;
+    }
+
+    internal unsafe static BelretecSystem.Data.Common.DbCommand* GetCommandPointer(std.CommandPointer* _Ptr)
+    {
+        return (BelretecSystem.Data.Common.DbCommand*)*(long*)_Ptr;
+    }
+
+    internal unsafe static int SafeMemoryCopy(void* _Destination, ulong _DestinationSize, void* _Source, ulong _SourceSize)
+    {
+        if (_SourceSize == 0uL)
+        {
+            return 0;
+        }
+        else
+        {
+            if (_Destination == null)
+            {
+                *_errno() = 22;
+                _invalid_parameter_noinfo();
+                return 22;
+            }
+            else
+            {
+                if (_Source == null)
+                {
+                    *_errno() = 22;
+                    _invalid_parameter_noinfo();
+                    return 22;
+                }
+                else
+                {
+                    if (_DestinationSize < _SourceSize)
+                    {
+                        *_errno() = 34;
+                        _invalid_parameter_noinfo();
+                        return 34;
+                    }
+                    else
+                    {
+                        memmove(_Destination, _Source, _SourceSize);
+                    }
+                }
+            }
+        }
+
+        return 0;
+    }
+
+    internal unsafe static ATL.IAtlStringMgr* GetStringManagerInterface(ATL.CAtlStringMgr* stringManager)
+    {
+        return (ATL.IAtlStringMgr*)stringManager;
+    }
+
+    internal unsafe static void* GetInitializerAddress(ATL.ATLImplementationDetails.CAtlStringMgrStaticInitializer* instance)
+    {
+        return (void*)instance;
+    }
+
+    internal unsafe static void InitStringManagerStatic()
+    {
+        GetStringManager();
+    }
+
+    internal unsafe static ATL.CAtlException* SetExceptionHResult(ATL.CAtlException* _Result, int hr)
+    {
+        *((int*)_Result + 0) = hr;
+        return _Result;
+    }
+
+    internal static void ThrowOutOfMemory()
+    {
+        ThrowHResult(-2147024882);
+    }
+
+    internal unsafe static void FreeStringBuffer(StringHandle* _Str)
+    {
+        ReleaseStringData(*(long*)_Str - 24L);
+    }
+
+    internal unsafe static void FreeCStringBuffer(StringBufferHandle* _Str)
+    {
+        ReleaseStringData(*(long*)_Str - 24L);
+    }
+
+    internal unsafe static void ReleaseFacetEntry(std.FacetEntry* instance)
+    {
+    }
+
+    internal unsafe static void ReleaseDataEntry(std.DataEntry* __formal)
+    {
+    }
+
+    internal unsafe static BelretecSystem.Data.Common.DbParameter* GetParameterPointer(std.ParameterPointer* _Ptr)
+    {
+        return (BelretecSystem.Data.Common.DbParameter*)*(long*)_Ptr;
+    }
+
+    internal unsafe static BelretecSystem.Object* GetObjectPointer(std.ObjectPointer* _Ptr)
+    {
+        return (BelretecSystem.Object*)*(long*)_Ptr;
+    }
+
+    internal unsafe static void ClearVariantValue(_variant_t* _Str)
+    {
+        VariantClear((tagVARIANT*)_Str);
+    }
+
+    internal unsafe static void ReleaseNValue(ConverterHandle* instance)
+    {
+    }
+
+    internal unsafe static void ReleaseDataRow(BelretecSystem.Data.DataRow* instance)
+    {
+    }
+
+    internal unsafe static void ReleaseVValue(BufferHandle* instance)
+    {
+    }
+
+    internal unsafe static void DestroyPairVector(std.PairVector* __formal)
+    {
+        TidyPairVector(__formal);
+    }
+
+    internal unsafe static void DestroyVariantVector(std.VariantVector* __formal)
+    {
+        TidyVariantVector(__formal);
+    }
+
+    internal unsafe static ulong GetPairVectorMaxSize(std.PairVector* __formal)
+    {
+        return 1152921504606846975uL;
+    }
+
+    internal unsafe static ulong GetVariantVectorMaxSize(std.VariantVector* __formal)
+    {
+        return 768614336404564650uL;
+    }
+
+    internal unsafe static std.PairItem* AllocateStdBuffer(std.PairAllocator* __formal, ulong _Count)
+    {
+        if (_Count > 1152921504606846975uL)
+        {
+            ThrowBadArrayLength();
+        }
+
+        var _Size = _Count * 16uL;
+        return (std.PairItem*)((_Size == 0uL) ? null : ((_Size < 4096uL) ? Allocate(_Size) : AllocateAligned(_Size)));
+    }
+
+    internal unsafe static _variant_t* AllocateVariantBuffer(std.VariantAllocator* __formal, ulong _Count)
+    {
+        if (_Count > 768614336404564650uL)
+        {
+            ThrowBadArrayLength();
+        }
+
+        var _Size = _Count * 24uL;
+        return (_variant_t*)((_Size == 0uL) ? null : ((_Size < 4096uL) ? Allocate(_Size) : AllocateAligned(_Size)));
+    }
+
+    [System.Security.SecuritySafeCritical]
+    internal unsafe static object GetGCHandleTarget(AnchorHandle* _Ptr)
+    {
+        var temp = new System.IntPtr(*(long*)_Ptr);
+        var handle = (System.Runtime.InteropServices.GCHandle)temp;
+        return handle.Target;
+    }
+
+    [System.Security.SecurityCritical]
+    [System.Diagnostics.DebuggerStepThrough]
+    internal unsafe static AnchorHandle* SetGCHandleTarget(AnchorHandle* a, object t)
+    {
+        var temp = new System.IntPtr(*(long*)a);
+        var handle = (System.Runtime.InteropServices.GCHandle)temp;
+        handle.Target = t;
+        return a;
+    }
+
+    internal unsafe static void ReplaceHandleTarget(msclr.AutoHandle* _Ptr, object _new_ptr)
+    {
+        if (GetGCHandleTarget((AnchorHandle*)_Ptr) != _new_ptr)
+        {
+            if (GetGCHandleTarget((AnchorHandle*)_Ptr) != null)
+            {
+                var disposable = GetGCHandleTarget((AnchorHandle*)_Ptr) as System.IDisposable;
+                if (disposable != null)
+                {
+                    disposable.Dispose();
+                }
+            }
+
+            SetGCHandleTarget((AnchorHandle*)_Ptr, _new_ptr);
+        }
+    }
+
+    internal unsafe static void ReleaseObject(BelretecSystem.Object* instance)
+    {
+    }
+
+    internal unsafe static void ReleaseTimerHandle(TimerHandle* instance)
+    {
+    }
+
+    internal unsafe static void ReleaseDataSet(BelretecSystem.Data.DataSet* instance)
+    {
+    }
+
+    internal unsafe static void ReleaseQueueHandle(QueueHandle* instance)
+    {
+    }
+
+    internal unsafe static void DestroyStringArray(std.StringArrayHolder* a)
+    {
+        var pointer = *(long*)a;
+        if (pointer != 0L)
+        {
+            ReleaseStringVector((std.StringVector*)pointer);
+        }
+    }
+
+    internal unsafe static StringBufferHandle* AllocateAtlBuffer(std.StringAllocator* __formal, ulong _Count)
+    {
+        if (_Count > 2305843009213693951uL)
+        {
+            ThrowBadArrayLength();
+        }
+
+        var _Size = _Count * 8uL;
+        return (StringBufferHandle*)((_Size == 0uL) ? null : ((_Size < 4096uL) ? Allocate(_Size) : AllocateAligned(_Size)));
+    }
+
+    internal unsafe static ulong GetStringVectorMaxSize(std.StringVector* __formal)
+    {
+        return 2305843009213693951uL;
+    }
+
+    internal unsafe static void DestroyStringVector(std.StringVector* a)
+    {
+        ReleaseStringVector(a);
+    }
+
+    internal unsafe static void ReleaseSchedulerHandle(SchedulerHandle* instance)
+    {
+    }
+
+    internal unsafe static void ReleaseDataTable(BelretecSystem.Data.DataTable* instance)
+    {
+    }
+
+    internal unsafe static void ReleaseStreamHandle(StreamHandle* instance)
+    {
+    }
+
+    internal unsafe static void ReleaseScannerHandle(ScannerHandle* instance)
+    {
+    }
+
+    internal unsafe static void ReleaseCommandBuilder(BelretecSystem.Data.Common.DbCommandBuilder* instance)
+    {
+    }
+
+    internal unsafe static void ReleaseReaderHandle(ReaderHandle* instance)
+    {
+    }
+
+    internal unsafe static void ReleaseListenerHandle(ListenerHandle* instance)
+    {
+    }
+
+    internal unsafe static void ReleaseCommand(BelretecSystem.Data.Common.DbCommand* instance)
+    {
+    }
+
+    internal unsafe static void ReleaseCommandHandle(CommandHandle* instance)
+    {
+    }
+
+    internal unsafe static void ReleaseLoggerHandle(LoggerHandle* instance)
+    {
+    }
+
+    internal unsafe static void ReleaseConnection(BelretecSystem.Data.Common.DbConnection* instance)
+    {
+    }
+
+    internal unsafe static void ReleaseColumnHandle(ColumnHandle* instance)
+    {
+    }
+
+    internal unsafe static void ReleaseResolverHandle(ResolverHandle* instance)
+    {
+    }
+
+    internal unsafe static void ReleaseDataAdapter(BelretecSystem.Data.Common.DbDataAdapter* instance)
+    {
+    }
+
+    internal unsafe static void ReleaseParameterHandle(ParameterHandle* instance)
+    {
+    }
+
+    internal unsafe static void DestroyEntryVector(std.EntryVector* a)
+    {
+        TidyEntryVector(a);
+    }
+
+    internal unsafe static void DestroyBlockVector(std.BlockVector* a)
+    {
+        TidyBlockVector(a);
+    }
+
+    internal unsafe static ulong GetEntryVectorMaxSize(std.EntryVector* __formal)
+    {
+        return 1152921504606846975uL;
+    }
+
+    internal unsafe static ulong GetBlockVectorMaxSize(std.BlockVector* __formal)
+    {
+        return 1152921504606846975uL;
+    }
+
+    internal unsafe static std.EntryItem* AllocateEiBuffer(std.EntryAllocator* __formal, ulong _Count)
+    {
+        if (_Count > 1152921504606846975uL)
+        {
+            ThrowBadArrayLength();
+        }
+
+        var _Size = _Count * 16uL;
+        return (std.EntryItem*)((_Size == 0uL) ? null : ((_Size < 4096uL) ? Allocate(_Size) : AllocateAligned(_Size)));
+    }
+
+    internal unsafe static std.BlockItem* AllocateBgBuffer(std.BlockAllocator* __formal, ulong _Count)
+    {
+        if (_Count > 1152921504606846975uL)
+        {
+            ThrowBadArrayLength();
+        }
+
+        var _Size = _Count * 16uL;
+        return (std.BlockItem*)((_Size == 0uL) ? null : ((_Size < 4096uL) ? Allocate(_Size) : AllocateAligned(_Size)));
+    }
+
+    internal unsafe static void ReleaseEncoderHandle(EncoderHandle* instance)
+    {
+    }
+
+    internal unsafe static void ReleaseDataReader(BelretecSystem.Data.Common.DbDataReader* instance)
+    {
+    }
+
+    internal unsafe static void ReleaseTableHandle(TableHandle* instance)
+    {
+    }
+
+    internal unsafe static StringBufferHandle* AssignNarrowString(StringBufferHandle* _Str, sbyte* pszSrc)
+    {
+        if (pszSrc != null)
+        {
+            int num = MultiByteToWideChar(3u, 0u, pszSrc, -1, null, 0) - 1;
+            if (0 < num)
+            {
+                var dest = GetStringBuffer((StringHandle*)_Str, num);
+                MultiByteToWideChar(3u, 0u, pszSrc, -1, dest, num);
+                ReleaseStringBufferLength((StringHandle*)_Str, num);
+                return _Str;
+            }
+        }
+
+        EmptyString((StringHandle*)_Str);
+        return _Str;
+    }
+
+    internal static int MapErrnoToHResult(int nError)
+    {
+        switch (nError)
+        {
+            case 0:
+            case 80:
+                break;
+            case 12:
+                ThrowHResult(-2147024882);
+                break;
+            case 22:
+            case 34:
+                ThrowHResult(-2147024809);
+                break;
+            default:
+                ThrowHResult(-2147467259);
+                break;
+        }
+
+        return nError;
+    }
+
+    internal unsafe static ATL.ATLSTRINGRESOURCEIMAGE* LoadStringResource(HINSTANCE__* hInstance, uint id)
+    {
+        var imageResName = FindResourceW(hInstance, (char*)(ulong)(ushort)((id >> 4) + 1U), (char*)6L);
+        return (imageResName == null) ? null : GetStringResourceImage(hInstance, imageResName, id);
+    }
+
+    internal unsafe static void ReleaseDecoderHandle(DecoderHandle* instance)
+    {
+    }
+
+    internal unsafe static void ReleaseDataSourceEnumerator(BelretecSystem.Data.Common.DbDataSourceEnumerator* instance)
+    {
+    }
+
+    internal unsafe static void ReleaseRowHandle(RowHandle* instance)
+    {
+    }
+
+    internal unsafe static void ReleaseMapperHandle(MapperHandle* instance)
+    {
+    }
+
+    internal unsafe static void ReleaseParameterCollection(BelretecSystem.Data.Common.DbParameterCollection* instance)
+    {
+    }
+
+    internal unsafe static void ReleaseStatementHandle(StatementHandle* instance)
+    {
+    }
+
+    internal unsafe static BelretecSystem.Data.DbType GetParameterDbType(BelretecDbParameterImp* this_ptr)
+    {
+        return GetDataParameterDbType((BelretecIDataParameterImp*)this_ptr);
+    }
+
+    internal unsafe static void SetParameterDbType(BelretecDbParameterImp* this_ptr, BelretecSystem.Data.DbType* type)
+    {
+        SetDataParameterDbType((BelretecIDataParameterImp*)this_ptr, type);
+    }
+
+    internal unsafe static BelretecSystem.Data.ParameterDirection GetParameterDirection(BelretecDbParameterImp* this_ptr)
+    {
+        return GetDataParameterDirection((BelretecIDataParameterImp*)this_ptr);
+    }
+
+    internal unsafe static void SetParameterDirection(BelretecDbParameterImp* this_ptr, BelretecSystem.Data.ParameterDirection* dir)
+    {
+        SetDataParameterDirection((BelretecIDataParameterImp*)this_ptr, dir);
+    }
+
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal unsafe static bool IsParameterNullable(BelretecDbParameterImp* this_ptr)
+    {
+        return IsDataParameterNullable((BelretecIDataParameterImp*)this_ptr);
+    }
+
+    internal unsafe static void SetParameterName(BelretecDbParameterImp* this_ptr, StringBufferHandle* sName)
+    {
+        SetDataParameterName((BelretecIDataParameterImp*)this_ptr, sName);
+    }
+
+    internal unsafe static void SetParameterSourceColumn(BelretecDbParameterImp* this_ptr, StringBufferHandle* sSource)
+    {
+        SetDataParameterSourceColumn((BelretecIDataParameterImp*)this_ptr, sSource);
+    }
+
+    internal unsafe static BelretecSystem.Data.DataRowVersion GetParameterRowVersion(BelretecDbParameterImp* this_ptr)
+    {
+        return GetDataParameterRowVersion((BelretecIDataParameterImp*)this_ptr);
+    }
+
+    internal unsafe static void SetParameterRowVersion(BelretecDbParameterImp* this_ptr, BelretecSystem.Data.DataRowVersion* ver)
+    {
+        SetDataParameterRowVersion((BelretecIDataParameterImp*)this_ptr, ver);
+    }
+
+    internal unsafe static void SetParameterValue(BelretecDbParameterImp* this_ptr, _variant_t* val)
+    {
+        SetDataParameterValue((BelretecIDataParameterImp*)this_ptr, val);
+    }
+
+    internal unsafe static void ReleaseFilterHandle(FilterHandle* instance)
+    {
+    }
+
+    internal unsafe static void ReleaseParameter(BelretecSystem.Data.Common.DbParameter* instance)
+    {
+    }
+
+    internal unsafe static void ReleaseSessionHandle(SessionHandle* instance)
+    {
+    }
+
+    internal unsafe static void ReleaseDataParameter(BelretecSystem.Data.IDataParameter* instance)
+    {
+    }
+
+    internal unsafe static void ReleaseValidatorHandle(ValidatorHandle* instance)
+    {
+    }
+
+    internal unsafe static void ReleaseProviderFactory(BelretecSystem.Data.Common.DbProviderFactory* instance)
+    {
+    }
+
+    internal unsafe static void ReleaseCursorHandle(CursorHandle* instance)
+    {
+    }
+
+    internal unsafe static void ReleaseSerializerHandle(SerializerHandle* instance)
+    {
+    }
+
+    internal unsafe static void ReleaseTransaction(BelretecSystem.Data.Common.DbTransaction* instance)
+    {
+    }
+
+    internal unsafe static void ReleaseResultHandle(ResultHandle* instance)
+    {
+    }
+
+    internal unsafe static void ReleaseObserverHandle(ObserverHandle* instance)
+    {
+    }
+
+    internal unsafe static void ReleaseChannelHandle(ChannelHandle* instance)
+    {
+    }
+
+    internal unsafe static void ReleaseMonitorHandle(MonitorHandle* instance)
+    {
+    }
+
+    internal unsafe static void ReleaseEnumerator(BelretecSystem.Data.IEnumerator* instance)
+    {
+    }
+
+    internal unsafe static void ReleaseProviderHandle(ProviderHandle* instance)
+    {
+    }
+
+    internal unsafe static void ReleaseBinderHandle(BinderHandle* instance)
+    {
+    }
+
+    internal unsafe static void ReleaseSocketHandle(SocketHandle* instance)
+    {
+    }
+
+    internal unsafe static object VARIANT2Object(_variant_t* vt)
+    {
+        var pointer = new System.IntPtr((void*)vt);
+        return System.Runtime.InteropServices.Marshal.GetObjectForNativeVariant(pointer);
+    }
+
+    internal unsafe static string CString2String(StringBufferHandle* str)
+    {
+        return MarshalCStringToString(str);
+    }
+
+    internal unsafe static void FreeInteropBuffer(msclr.interop.details.CharBuffer* buffer)
+    {
+        Deallocate((void*)*(long*)buffer);
+    }
+
+    [System.Security.SecurityCritical]
+    [System.Diagnostics.DebuggerStepThrough]
+    internal unsafe static void FreeGCHandle(AnchorHandle* a)
+    {
+        var temp = new System.IntPtr(*(long*)a);
+        var handle = (System.Runtime.InteropServices.GCHandle)temp;
+        handle.Free();
+        *(long*)a = 0L;
+    }
+
+    internal unsafe static void ReleaseProfilerHandle(ProfilerHandle* instance)
+    {
+    }
+
+    internal unsafe static void ReleaseSQLiteEngine(BelretecSystem.Data.SQLite.SQLiteEngine* instance)
+    {
+    }
+
+    internal unsafe static void ReleasePipeHandle(PipeHandle* instance)
+    {
+    }
+
+    internal unsafe static void SetSQLiteConnectionString(BelretecSQLiteEngineImp* this_ptr, StringBufferHandle* strCn)
+    {
+    }
+
+    internal unsafe static void CloseSQLiteEngine(BelretecSQLiteEngineImp* this_ptr)
+    {
+    }
+
+    internal unsafe static void ResetSQLiteEngine(BelretecSQLiteEngineImp* this_ptr)
+    {
+    }
+
+    internal unsafe static void OpenSQLiteEngine(BelretecSQLiteEngineImp* this_ptr, StringBufferHandle* str)
+    {
+    }
+
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal unsafe static bool IsSQLiteEngineOpen(BelretecSQLiteEngineImp* this_ptr)
+    {
+        return true;
+    }
+
+    internal unsafe static void DestroyStringObject(std.StringList* a)
+    {
+        TidyStringList(a);
+    }
+
+    internal unsafe static std.WideString* AssignWideStringObject(std.WideString* a, std.WideString* _Right)
+    {
+        if (a != _Right)
+        {
+            TidyWideString(a);
+            CopyWideString(a, _Right);
+        }
+
+        return a;
+    }
+
+    internal static int AddIntChecked(int tLeft, int tRight)
+    {
+        int result = 0;
+        if (0x7fffffff - tLeft >= tRight)
+        {
+            result = tLeft + tRight;
+        }
+        else
+        {
+            ThrowHResult(-2147024362);
+        }
+
+        return result;
+    }
+
+    internal unsafe static void DestroyBoostDetail(boost.algorithm.detail.FinderHolder* a)
+    {
+        DestroyFinderBase((boost.algorithm.detail.FinderBase*)a);
+    }
+
+    internal unsafe static void DestroyBoostAlgorithm(boost.algorithm.SplitIteratorBase* a)
+    {
+        DestroyErrorRecord((ErrorRecordHandle*)a);
+    }
+
+    internal unsafe static void DestroyBoostIterator(boost.iterators.SplitIterator* a)
+    {
+        DestroyErrorRecord((ErrorRecordHandle*)a);
+    }
+
+    internal unsafe static void DestroyBoostAlgorithmUnit(IndexHandle* a)
+    {
+        DestroyErrorRecord((ErrorRecordHandle*)a);
+    }
+
+    internal unsafe static void AssignStringObject(std.StringList* a, std.StringList* _Right)
+    {
+        if (a != _Right)
+        {
+            AssignStringListBase((std.StringListBase*)a, (std.StringListBase*)_Right);
+        }
+    }
+
+    internal unsafe static void ReleaseStdPair(std.StringPair* a)
+    {
+    }
+
+    internal unsafe static char* CopyWideRange(char* _First, char* _Last, char* _Dest)
+    {
+        return CopyWideChars(_First, _Last, _Dest);
+    }
+
+    internal unsafe static void DestroyStdBuffer(std.StringListHolder* a)
+    {
+        var pointer = *(long*)a;
+        if (pointer != 0L)
+        {
+            TidyStringList((std.StringList*)pointer);
+        }
+    }
+
+    internal unsafe static void ReleaseRangeEntries(boost.range_detail.RangeEntry*** entries)
+    {
+    }
+
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal unsafe static bool IteratorNotEqual(boost.iterators.TransformIterator* lhs, boost.iterators.TransformIterator* rhs)
+    {
+        return !IteratorEqual((IteratorStateHandle*)lhs, (IteratorStateHandle*)rhs);
+    }
+
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal unsafe static bool ContainsWideChar(char* _First, char* _Last, char* _Val, std.CharLess _Pred)
+    {
+        var less = _Pred;
+        var found = LowerBoundWideChar(_First, _Last, _Val, less);
+        return _Last != found && *_Val >= *found;
+    }
+
+    internal unsafe static AdapterHandle* InvokeFunctionBuffer(AdapterHandle* a, boost.detail.function.function_buffer* function_obj_ptr, std.CharRangeIterator b, std.CharRangeIterator e)
+    {
+        InvokeStoredFinder(*(long*)function_obj_ptr, a, b, e);
+        return a;
+    }
+
+    internal unsafe static ulong GetMaxStringSize(std.StringList* a)
+    {
+        return 576460752303423487uL;
+    }
+
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal unsafe static bool IteratorEqual(IteratorStateHandle* a, IteratorStateHandle* x)
+    {
+        return CompareSplitIterators((boost.algorithm.SplitIteratorBase*)a, (boost.algorithm.SplitIteratorBase*)x);
+    }
+
+    internal unsafe static std.WideString* AllocateJhBuffer(std.WideStringAllocator* __formal, ulong _Count)
+    {
+        if (_Count > 576460752303423487uL)
+        {
+            ThrowBadArrayLength();
+        }
+
+        var _Size = _Count * 32uL;
+        return (std.WideString*)((_Size == 0uL) ? null : ((_Size < 4096uL) ? Allocate(_Size) : AllocateAligned(_Size)));
+    }
+
+    internal unsafe static void SortThreeWideChars(char* _First, char* _Mid, char* _Last, std.CharLess _Pred)
+    {
+        if (*_Mid < *_First)
+        {
+            var num = *_Mid;
+            *_Mid = *_First;
+            *_First = (char)num;
+        }
+
+        if (*_Last < *_Mid)
+        {
+            var num2 = *_Last;
+            *_Last = *_Mid;
+            *_Mid = (char)num2;
+            if (*_Mid < *_First)
+            {
+                var num3 = *_Mid;
+                *_Mid = *_First;
+                *_First = (char)num3;
+            }
+        }
+    }
+
+    internal unsafe static void DestroyStdBlock(std.WideStringHolder* a)
+    {
+        var pointer = *(long*)a;
+        if (pointer != 0L)
+        {
+            TidyWideString((std.WideString*)pointer);
+        }
+    }
+
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static bool RangesEqual(std.CharRangeIterator first1, std.CharRangeIterator last1, std.CharRangeIterator first2, std.CharRangeIterator last2)
+    {
+        std.random_access_iterator_tag firstTag = default(std.random_access_iterator_tag);
+        std.random_access_iterator_tag secondTag = default(std.random_access_iterator_tag);
+        return RangesEqualRandomAccess(first1, last1, first2, last2, firstTag, secondTag);
+    }
+
+    internal unsafe static void ReleaseStdException(std.exception* instance)
+    {
+    }
+
+    internal unsafe static int SafeMemoryCopyChecked(void* _Destination, ulong _DestinationSize, void* _Source, ulong _SourceSize)
+    {
+        if (_SourceSize == 0uL)
+        {
+            return 0;
+        }
+        else
+        {
+            if (_Destination == null)
+            {
+                *_errno() = 22;
+                _invalid_parameter_noinfo();
+                return 22;
+            }
+            else
+            {
+                if (_Source == null)
+                {
+                    *_errno() = 22;
+                    _invalid_parameter_noinfo();
+                    return 22;
+                }
+                else
+                {
+                    if (_DestinationSize < _SourceSize)
+                    {
+                        *_errno() = 34;
+                        _invalid_parameter_noinfo();
+                        return 34;
+                    }
+                    else
+                    {
+                        memmove(_Destination, _Source, _SourceSize);
+                    }
+                }
+            }
+        }
+
+        return 0;
+    }
+
+    internal unsafe static ulong GetMaxWideStringSize(std.WideString* a)
+    {
+        return 9223372036854775806uL;
+    }
+
+    internal unsafe static char* AllocateCharBuffer(std.CharAllocator* __formal, ulong _Count)
+    {
+        if (_Count > 9223372036854775807uL)
+        {
+            ThrowBadArrayLength();
+        }
+
+        var _Size = _Count * 2uL;
+        return (char*)((_Size == 0uL) ? null : ((_Size < 4096uL) ? Allocate(_Size) : AllocateAligned(_Size)));
+    }
+
+    internal unsafe static void delete(void* _Pointer, void* _2Ptr, PlacementNew.__clr_placement_new_t _1)
+    {
+    }
+
+    internal unsafe static void ReleaseStringStorage(std.StringStorage._Bxty* __formal)
+    {
+    }
+
+    internal unsafe static void ReleaseLocaleNode(std.LocaleNode* __formal)
+    {
+    }
+
+    internal unsafe static void RegisterAtExitDelegate()
+    {
+        _atexit_m((delegate*<void>)(&RunModuleAtExit));
+    }
+
+    internal static void ThrowHandlerException(System.Exception innerException, System.Exception nestedException)
+    {
+        throw new Language.ModuleLoadExceptionHandlerException("A nested exception occurred after the primary exception that caused the C++ module to fail to load.\n", innerException, nestedException);
+    }
+
+    internal static void ThrowModuleLoadException(string errorMessage)
+    {
+        throw new Language.ModuleLoadException(errorMessage);
+    }
+
+    internal static void ThrowModuleLoadExceptionWithInner(string errorMessage, System.Exception innerException)
+    {
+        throw new Language.ModuleLoadException(errorMessage, innerException);
+    }
+
+    internal static void AddUninitializerHandler(System.EventHandler handler)
+    {
+        Language.ModuleUninitializer._ModuleUninitializer.AddHandler(handler);
+    }
+
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal unsafe static bool __scrt_is_safe_for_managed_code()
+    {
+        if (__scrt_native_dllmain_reason - 0u <= 1)
+        {
+            return false;
+        }
+        else
+        {
+            return true;
+        }
+    }
+
+    [System.Security.SecuritySafeCritical]
+    internal static unsafe int KeepAliveCookie(void* cookie)
+    {
+        System.GC.KeepAlive(2147483647);
+        return 0;
+    }
+
+    [System.Security.SecuritySafeCritical]
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static bool ShouldRunExitCallbacks()
+    {
+        return (NeedsManagedExit() && !ManagedExitPending) || (NeedsNativeExit() && !NativeTermPending && __scrt_current_native_startup_state == __scrt_native_startup_state.uninitialized);
+    }
+
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static bool IsProcessShuttingDown()
+    {
+        return ProcessShuttingDown;
+    }
+
+    internal static void ResetInitializationCount()
+    {
+        InitializationCount = 0;
+    }
+
+    internal static void ResetInitializeFlag()
+    {
+        InitializeFlag = 0;
+    }
+
+    internal static void ResetShutdownPending()
+    {
+        ShutdownPending = false;
+    }
+
+    internal static void ResetSavedProgressC()
+    {
+        SavedProgressC = default(Language.Progress);
+    }
+
+    internal static void ResetSavedProgressA()
+    {
+        SavedProgressA = default(Language.Progress);
+    }
+
+    internal static void ResetSavedProgressD()
+    {
+        SavedProgressD = default(Language.Progress);
+    }
+
+    internal static void ResetSavedProgressB()
+    {
+        SavedProgressB = default(Language.Progress);
+    }
+
+    [System.Security.SecuritySafeCritical]
+    internal unsafe static void HandleDefaultAppDomainFailure(Language.LanguageSupport* a)
+    {
+        SetLanguageErrorMessage((MarkerHandle*)a, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
+        InitializeDefaultDomain();
+    }
+
+    [System.Security.SecurityCritical]
+    [System.Diagnostics.DebuggerStepThrough]
+    internal unsafe static void RegisterUnloadEvents(Language.LanguageSupport* a)
+    {
+        SetLanguageErrorMessage((MarkerHandle*)a, "The C++ module failed to load during registration for the unload events.\n");
+        AddUninitializerHandler(OnDomainUnload);
+    }
+
+    [System.Security.SecurityCritical]
+    internal static void RunAppExitCallback()
+    {
+        _app_exit_callback();
+    }
+
+    [System.Security.SecurityCritical]
+    internal static unsafe int RunExitCallbacks(void* cookie)
+    {
+        _exit_callback();
+        ManagedExitPending = false;
+        if (NativeExitPending)
+        {
+            _cexit();
+            __scrt_current_native_startup_state = __scrt_native_startup_state.uninitialized;
+            NativeExitPending = false;
+        }
+
+        NativeTermPending = false;
+        return 0;
+    }
+
+    [System.Runtime.ConstrainedExecution.PrePrepareMethod]
+    [System.Runtime.ConstrainedExecution.ReliabilityContract(System.Runtime.ConstrainedExecution.Consistency.WillNotCorruptState, System.Runtime.ConstrainedExecution.Cer.Success)]
+    [System.Security.SecurityCritical]
+    internal static void OnDomainUnload(object sender, System.EventArgs e)
+    {
+        if (InitializationCount != 0 && System.Threading.Interlocked.Exchange(ref InitializeFlag, 1) == 0)
+        {
+            bool flag = System.Threading.Interlocked.Decrement(ref ModuleReferenceCount) == 0;
+            RunAppExitCallback();
+            if (flag)
+            {
+                UninitializeDefaultDomain();
+            }
+        }
+    }
+
+    [System.Diagnostics.DebuggerStepThrough]
+    [System.Runtime.ConstrainedExecution.ReliabilityContract(System.Runtime.ConstrainedExecution.Consistency.WillNotCorruptState, System.Runtime.ConstrainedExecution.Cer.Success)]
+    [System.Security.SecurityCritical]
+    internal unsafe static void UnloadLanguageSupport(Language.LanguageSupport* a, System.Exception innerException)
+    {
+        try
+        {
+            bool condition = System.Threading.Interlocked.Decrement(ref ModuleReferenceCount) == 0;
+            RunAppExitCallback();
+            if (condition)
+            {
+                UninitializeDefaultDomain();
+            }
+        }
+        catch (System.Exception ex)
+        {
+            ThrowHandlerException(innerException, ex);
+        }
+    }
+
+    [System.Security.SecurityCritical]
+    internal unsafe static Language.LanguageSupport* InitLanguageSupport(Language.LanguageSupport* a)
+    {
+        AllocLanguageHandle((MarkerHandle*)a);
+        return a;
+    }
+
+    [System.Security.SecurityCritical]
+    internal unsafe static void ReleaseLanguageSupport(Language.LanguageSupport* a)
+    {
+        FreeLanguageHandle((MarkerHandle*)a);
+    }
+
+    [System.Security.SecurityCritical]
+    [System.Diagnostics.DebuggerStepThrough]
+    [System.Runtime.ConstrainedExecution.ReliabilityContract(System.Runtime.ConstrainedExecution.Consistency.WillNotCorruptState, System.Runtime.ConstrainedExecution.Cer.Success)]
+    internal unsafe static void LoadLanguageSupport(Language.LanguageSupport* a)
+    {
+        bool flag = false;
+        System.Runtime.CompilerServices.RuntimeHelpers.PrepareConstrainedRegions();
+        try
+        {
+            SetLanguageErrorMessage((MarkerHandle*)a, "The C++ module failed to load.\n");
+            System.Runtime.CompilerServices.RuntimeHelpers.PrepareConstrainedRegions();
+            try
+            {
+            }
+            finally
+            {
+                System.Threading.Interlocked.Increment(ref ModuleReferenceCount);
+                flag = true;
+            }
+
+            InitializeLanguageSupportCore(a);
+        }
+        catch (System.Exception ex)
+        {
+            if (flag)
+            {
+                UnloadLanguageSupport(a, ex);
+            }
+
+            ThrowModuleLoadExceptionWithInner(GetLanguageErrorMessage((MarkerHandle*)a), ex);
+        }
+    }
+
+    [System.Security.SecuritySafeCritical]
+    internal unsafe static string GetLanguageErrorMessage(MarkerHandle* a)
+    {
+        var temp = new System.IntPtr(*(long*)a);
+        var handle = (System.Runtime.InteropServices.GCHandle)temp;
+        return (string)handle.Target;
+    }
+
+    [System.Security.SecurityCritical]
+    [System.Diagnostics.DebuggerStepThrough]
+    internal unsafe static MarkerHandle* SetLanguageErrorMessage(MarkerHandle* a, string t)
+    {
+        var temp = new System.IntPtr(*(long*)a);
+        var handle = (System.Runtime.InteropServices.GCHandle)temp;
+        handle.Target = t;
+        return a;
+    }
+
+    [System.Diagnostics.DebuggerStepThrough]
+    [System.Security.SecurityCritical]
+    internal unsafe static void FreeLanguageHandle(MarkerHandle* a)
+    {
+        var temp = new System.IntPtr(*(long*)a);
+        var handle = (System.Runtime.InteropServices.GCHandle)temp;
+        handle.Free();
+        *(long*)a = 0L;
+    }
+
+    [System.Diagnostics.DebuggerStepThrough]
+    [System.Security.SecuritySafeCritical]
+    internal unsafe static MarkerHandle* AllocLanguageHandle(MarkerHandle* a)
+    {
+        System.IntPtr temp = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(null);
+        *(long*)a = (long)temp.ToPointer();
+        return a;
+    }
+
+    [System.Security.SecurityCritical]
+    [System.Diagnostics.DebuggerStepThrough]
+    internal unsafe static System.ValueType GetManagedValue()
+    {
+        if (ManagedValueHandle != null)
+        {
+            var temp = new System.IntPtr(ManagedValueHandle);
+            return (System.ValueType)System.Runtime.InteropServices.GCHandle.FromIntPtr(temp);
+        }
+        else
+        {
+            return null;
+        }
+    }
+
+    [System.Security.SecurityCritical]
+    [System.Diagnostics.DebuggerStepThrough]
+    internal unsafe static void SetManagedValue(object value)
+    {
+        ManagedValueHandle = null;
+        StoreManagedValue(value);
+    }
+
+    [System.Diagnostics.DebuggerStepThrough]
+    [System.Security.SecurityCritical]
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static bool HasManagedValue()
+    {
+        return GetLockObject() != null;
+    }
+
+    [System.Diagnostics.DebuggerStepThrough]
+    [System.Security.SecurityCritical]
+    internal static void EnterLockDepth()
+    {
+        if (!HasManagedValue())
+        {
+            SetManagedValue(new object());
+            LockDepth = 0;
+        }
+
+        LockDepth = LockDepth + 1;
+    }
+
+    [System.Diagnostics.DebuggerStepThrough]
+    [System.Security.SecurityCritical]
+    internal static void ExitLockDepth()
+    {
+        LockDepth = LockDepth + -1;
+        if (LockDepth == 0)
+        {
+            ReleaseManagedValue();
+        }
+    }
+
+    [System.Diagnostics.DebuggerStepThrough]
+    [System.Security.SecurityCritical]
+    internal static void EnterMonitor()
+    {
+        System.Threading.Monitor.Enter(GetLockObject());
+    }
+
+    [System.Security.SecurityCritical]
+    [System.Diagnostics.DebuggerStepThrough]
+    internal static void ExitMonitor()
+    {
+        System.Threading.Monitor.Exit(GetLockObject());
+    }
+
+    [System.Security.SecurityCritical]
+    [System.Diagnostics.DebuggerStepThrough]
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static bool TryEnterMonitor()
+    {
+        bool result = false;
+        if (HasManagedValue())
+        {
+            EnterMonitor();
+            result = true;
+        }
+
+        return result;
+    }
+
+    [System.Security.SecurityCritical]
+    [System.Diagnostics.DebuggerStepThrough]
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static bool TryExitMonitor()
+    {
+        bool result = false;
+        if (HasManagedValue())
+        {
+            ExitMonitor();
+            result = true;
+        }
+
+        return result;
+    }
+
+    [System.Security.SecurityCritical]
+    [System.Diagnostics.DebuggerStepThrough]
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static bool EnsureManagedValue()
+    {
+        EnterLockDepth();
+        return HasManagedValue();
+    }
+
+    [System.Security.SecurityCritical]
+    [System.Diagnostics.DebuggerStepThrough]
+    internal static void ReleaseLockDepth()
+    {
+        ExitLockDepth();
+    }
+
+    [System.Diagnostics.DebuggerStepThrough]
+    [System.Security.SecurityCritical]
+    internal unsafe static int _initatexit_m()
+    {
+        bool flag = true;
+        int result = 0;
+        if (EnsureManagedValue() == flag)
+        {
+            var addrOutOfHeap = System.Runtime.InteropServices.Marshal.AllocHGlobal(256);
+            AtExitListBegin = (delegate*<void>*)EncodePointer(addrOutOfHeap.ToPointer());
+            AtExitListEnd = AtExitListBegin;
+            AtExitListSize = 32uL;
+            result = 1;
+        }
+
+        return result;
+    }
+
+    [System.Diagnostics.DebuggerStepThrough]
+    [System.Security.SecurityCritical]
+    internal unsafe static int _initatexit_app_domain()
+    {
+        bool flag = true;
+        if (EnsureManagedValue() == flag)
+        {
+            var addrOutOfHeap = System.Runtime.InteropServices.Marshal.AllocHGlobal(256);
+            __onexitbegin_app_domain = (delegate*<void>*)EncodePointer(addrOutOfHeap.ToPointer());
+            __onexitend_app_domain = __onexitbegin_app_domain;
+            __exit_list_size_app_domain = 32uL;
+        }
+
+        return 1;
+    }
+
+    internal unsafe static void RegisterAtExitHandler()
+    {
+        _atexit_m((delegate*<void>)(&RunAtExitHandlers));
+    }
+
+    [System.Diagnostics.DebuggerStepThrough]
+    internal static System.ModuleHandle GetThisModuleHandle()
+    {
+        return typeof(Language.ThisModule).Module.ModuleHandle;
+    }
+
+    [System.Security.SecurityCritical]
+    [System.Diagnostics.DebuggerStepThrough]
+    internal unsafe static delegate*<void*> ResolveMethodPointer(delegate*<void*> methodToken)
+    {
+        var temp = GetThisModuleHandle().ResolveMethodHandle((int)(nint)methodToken);
+        var functionPointer = temp.GetFunctionPointer();
+        return (delegate*<void*>)functionPointer.ToPointer();
+    }
+}
