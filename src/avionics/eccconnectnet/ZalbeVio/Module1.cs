@@ -22,7 +22,7 @@ internal partial class Module1
     internal static Language.Progress SavedProgressD;
 
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static unsafe delegate*<void>* __onexitend_app_domain;
+    internal static unsafe void** __onexitend_app_domain;
 
     [System.Runtime.CompilerServices.FixedAddressValueType]
     internal unsafe static void* ManagedValueHandle;
@@ -34,7 +34,7 @@ internal partial class Module1
     internal static ulong __exit_list_size_app_domain;
 
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static unsafe delegate*<void>* __onexitbegin_app_domain;
+    internal static unsafe void** __onexitbegin_app_domain;
 
     [System.Runtime.InteropServices.DllImport("KERNEL32.dll", EntryPoint = "DecodePointer")]
     [System.Security.SecurityCritical]
@@ -48,6 +48,7 @@ internal partial class Module1
     [System.Runtime.ConstrainedExecution.ReliabilityContract(System.Runtime.ConstrainedExecution.Consistency.WillNotCorruptState, System.Runtime.ConstrainedExecution.Cer.Success)]
     public static extern unsafe void* EncodePointer(void* _Ptr);
 
+    [System.Runtime.InteropServices.DllImport("msvcrt.dll", EntryPoint = "malloc")]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void* Allocate(ulong bufSize);
@@ -64,52 +65,52 @@ internal partial class Module1
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void SizedDeleteObject(std.RefCountObject* bufSize, ulong arg1);
 
-    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("msvcrt.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal extern static unsafe void* memmove(void* p0, void* p1, ulong p2);
 
-    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("KERNEL32.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal extern static unsafe void* GetProcessHeap();
 
-    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("KERNEL32.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal extern static unsafe void* HeapAlloc(void* p0, uint p1, ulong p2);
 
-    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("KERNEL32.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal extern static unsafe int HeapFree(void* p0, uint p1, void* p2);
 
-    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("KERNEL32.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal extern static unsafe void* HeapReAlloc(void* p0, uint p1, void* p2, ulong p3);
 
-    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("KERNEL32.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal extern static unsafe ulong HeapSize(void* p0, uint p1, void* p2);
 
-    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("KERNEL32.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal extern static unsafe int HeapDestroy(void* p0);
 
-    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("msvcrt.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal extern static unsafe void _CxxThrowException(void* p0, _s__ThrowInfo* p1);
 
-    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("msvcrt.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal extern static unsafe int* _errno();
 
-    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("msvcrt.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal extern static void _invalid_parameter_noinfo();
@@ -130,12 +131,12 @@ internal partial class Module1
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void DisposeManagedSQLiteException(BelretecMgdSQLiteException* a);
 
-    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("OLEAUT32.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal extern static unsafe int VariantClear(tagVARIANT* pvarg);
 
-    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("OLEAUT32.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal extern static unsafe void VariantInit(tagVARIANT* pvarg);
@@ -144,52 +145,52 @@ internal partial class Module1
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern void _com_issue_error(int arg0);
 
-    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("OLEAUT32.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal extern static unsafe int VariantCopy(tagVARIANT* pvargDest, tagVARIANT* pvargSrc);
 
-    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("msvcrt.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal extern static unsafe void __std_exception_destroy(__std_exception_data* a);
 
-    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("msvcrt.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal extern static unsafe void __std_exception_copy(__std_exception_data* a, __std_exception_data* b);
 
-    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("msvcrt.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal extern static void _invalid_parameter_noinfo_noreturn();
 
-    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("msvcrt.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal extern static unsafe void FreeNativeString(sbyte* p0);
 
-    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("msvcrt.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal extern static unsafe void __CxxUnregisterExceptionObject(void* Cookie, int FrameDetection);
 
-    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("msvcrt.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal extern static int __CxxQueryExceptionSize();
 
-    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("msvcrt.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal extern static unsafe int __CxxDetectRethrow(void* a);
 
-    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("msvcrt.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal extern static unsafe int __CxxRegisterExceptionObject(void* Cookie, void* FrameInfo);
 
-    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("msvcrt.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal extern static unsafe int __CxxExceptionFilter(void* ExceptionPointers, void* TypeDescriptor, int CatchingTypeIdentifier, void* ThrowingModuleExceptionObjectFrameOffset);
@@ -198,12 +199,12 @@ internal partial class Module1
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern unsafe std.ObjectPointer* CopyStdObject(std.ObjectPointer* ResultThrowSiteNoInline);
 
-    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("msvcrt.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal extern static unsafe int CopyWideMemory(char* _Destination, ulong _DestinationCount, char* _Source, ulong _SourceCount);
 
-    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("KERNEL32.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal extern static unsafe HRSRC__* FindResourceW(HINSTANCE__* __formal, char* __formal1, char* __formal2);
@@ -212,27 +213,27 @@ internal partial class Module1
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern unsafe HINSTANCE__* LoadStringModule(ATL.CAtlBaseModule* ResultThrowSiteNoInline, int nResID);
 
-    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("KERNEL32.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal extern static unsafe HRSRC__* FindResourceExW(HINSTANCE__* __formal, char* __formal1, char* __formal2, ushort wLanguage);
 
-    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("KERNEL32.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal extern static unsafe void* LoadResource(HINSTANCE__* __formal, HRSRC__* __formal1);
 
-    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("KERNEL32.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal extern static unsafe void* LockResource(void* hResData);
 
-    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("KERNEL32.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal extern static unsafe uint SizeofResource(HINSTANCE__* __formal, HRSRC__* __formal1);
 
-    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("KERNEL32.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal extern static unsafe int MultiByteToWideChar(uint CodePage, uint Flags, sbyte* MultiByteStr, int MultiByteCount, char* WideCharStr, int WideCharCount);
@@ -241,62 +242,63 @@ internal partial class Module1
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void* AllocateRaw(ulong size);
 
+    [System.Runtime.InteropServices.DllImport("msvcrt.dll", EntryPoint = "free")]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void Deallocate(void* p0);
 
-    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("KERNEL32.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal extern static unsafe int WideCharToMultiByte(uint CodePage, uint Flags, char* WideCharStr, int WideCharCount, sbyte* MultiByteStr, int MultiByteCount, sbyte* DefaultChar, int* UsedDefaultChar);
 
-    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("msvcp140.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal extern static unsafe ulong GetLocaleIdHash(std.locale.id* _Stringize);
 
-    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("msvcp140.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal extern static unsafe bool TestLocaleChar(std.CharType* traits_type, short arg0, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U2)] char arg1);
 
-    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("msvcp140.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal extern static unsafe ulong RegisterLocaleFacets(std.locale.facet** this_ptr, std.locale* _Locvar);
 
-    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("msvcrt.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal extern static unsafe int __std_type_info_compare(__std_type_info_data* _Lhs, __std_type_info_data* _Rhs);
 
-    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("msvcp140.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal extern static unsafe void FreeNarrowBuffer(sbyte* _What);
 
-    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("msvcrt.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal extern static unsafe int CompareWideStringIgnoreCase(char* _String1, char* _String2);
 
-    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("msvcp140.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal extern static unsafe std.locale._Locimp* GetLocaleImplementation();
 
-    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("msvcp140.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal extern static unsafe std.locale._Locimp* CreateLocaleImplementation([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool argument2sent);
 
-    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("msvcp140.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal extern static unsafe void ReleaseLockit(std._Lockit* this_ptr);
 
-    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("msvcp140.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal extern static unsafe std._Lockit* AcquireLockit(std._Lockit* this_ptr, int arg1);
@@ -317,27 +319,27 @@ internal partial class Module1
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void RegisterComModule(ATL.CAtlComModule* a);
 
-    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("msvcrt.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal extern static unsafe void FreeMemory(void* p0);
 
-    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("msvcrt.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal extern static unsafe int __FrameUnwindFilter(_EXCEPTION_POINTERS* arg0);
 
-    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("msvcrt.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal extern static unsafe void** __current_exception_context();
 
-    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("msvcrt.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal extern static void terminate();
 
-    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("msvcrt.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal extern static unsafe void** __current_exception();
@@ -346,17 +348,17 @@ internal partial class Module1
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void* _getFiberPtrId();
 
-    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("msvcrt.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal extern static void _cexit();
 
-    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("KERNEL32.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal extern static void Sleep(uint dwMilliseconds);
 
-    [System.Runtime.InteropServices.DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [System.Runtime.InteropServices.DllImport("msvcrt.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal extern static void abort();
@@ -1625,7 +1627,7 @@ internal partial class Module1
         if (EnsureManagedValue() == flag)
         {
             var addrOutOfHeap = System.Runtime.InteropServices.Marshal.AllocHGlobal(256);
-            AtExitListBegin = (delegate*<void>*)EncodePointer(addrOutOfHeap.ToPointer());
+            AtExitListBegin = (void**)EncodePointer(addrOutOfHeap.ToPointer());
             AtExitListEnd = AtExitListBegin;
             AtExitListSize = 32uL;
             result = 1;
@@ -1642,7 +1644,7 @@ internal partial class Module1
         if (EnsureManagedValue() == flag)
         {
             var addrOutOfHeap = System.Runtime.InteropServices.Marshal.AllocHGlobal(256);
-            __onexitbegin_app_domain = (delegate*<void>*)EncodePointer(addrOutOfHeap.ToPointer());
+            __onexitbegin_app_domain = (void**)EncodePointer(addrOutOfHeap.ToPointer());
             __onexitend_app_domain = __onexitbegin_app_domain;
             __exit_list_size_app_domain = 32uL;
         }
@@ -1668,5 +1670,622 @@ internal partial class Module1
         var temp = GetThisModuleHandle().ResolveMethodHandle((int)(nint)methodToken);
         var functionPointer = temp.GetFunctionPointer();
         return (delegate*<void*>)functionPointer.ToPointer();
+    }
+
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static int ModuleReferenceCount;
+
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static bool ManagedExitPending;
+
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static bool NativeTermPending;
+
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static bool NativeExitPending;
+
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static bool ProcessShuttingDown;
+
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static uint __scrt_native_dllmain_reason = uint.MaxValue;
+
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static __scrt_native_startup_state __scrt_current_native_startup_state;
+
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static unsafe void** AtExitListBegin;
+
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static unsafe void** AtExitListEnd;
+
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static ulong AtExitListSize;
+
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal unsafe static ATL.CAtlStringMgr* StringManager;
+
+    unsafe static Module1()
+    {
+        Language.LanguageSupport languageSupport;
+        InitLanguageSupport(&languageSupport);
+        try
+        {
+            LoadLanguageSupport(&languageSupport);
+        }
+        finally
+        {
+            ReleaseLanguageSupport(&languageSupport);
+        }
+    }
+
+    [System.Security.SecurityCritical]
+    internal unsafe static void InitializeLanguageSupportCore(Language.LanguageSupport* a)
+    {
+        ResetInitializationCount();
+        ResetInitializeFlag();
+        ResetShutdownPending();
+        ResetSavedProgressA();
+        ResetSavedProgressB();
+        ResetSavedProgressC();
+        ResetSavedProgressD();
+        SavedProgressA = Language.Progress.Started;
+        HandleDefaultAppDomainFailure(a);
+        SavedProgressA = Language.Progress.Finished;
+        SavedProgressB = Language.Progress.Started;
+        SetLanguageErrorMessage((MarkerHandle*)a, "The C++ module failed to load during appdomain initialization.\n");
+        _initatexit_app_domain();
+        SavedProgressB = Language.Progress.Finished;
+        SavedProgressC = Language.Progress.Started;
+        InitializationCount = InitializationCount + 1;
+        SavedProgressC = Language.Progress.Finished;
+        SavedProgressD = Language.Progress.Started;
+        RegisterUnloadEvents(a);
+        SavedProgressD = Language.Progress.Finished;
+    }
+
+    [System.Security.SecurityCritical]
+    internal static void InitializeDefaultDomain()
+    {
+        if (!__scrt_is_safe_for_managed_code())
+        {
+            ThrowModuleLoadException("Managed code cannot start while the module's native DllMain runs.\n");
+        }
+
+        if (ShouldRunExitCallbacks())
+        {
+            InitStringManagerStatic();
+            __scrt_current_native_startup_state = __scrt_native_startup_state.initialized;
+            NativeExitPending = true;
+            NativeTermPending = true;
+            _initatexit_m();
+            RegisterAtExitHandler();
+            RegisterAtExitDelegate();
+            ManagedExitPending = true;
+        }
+    }
+
+    [System.Security.SecurityCritical]
+    internal unsafe static void UninitializeDefaultDomain()
+    {
+        if (ManagedExitPending || NativeTermPending)
+        {
+            RunExitCallbacks(null);
+        }
+    }
+
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static bool NeedsManagedExit()
+    {
+        return true;
+    }
+
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static bool NeedsNativeExit()
+    {
+        return true;
+    }
+
+    // The process list's own entries: the C runtime's native handlers run through _cexit in RunExitCallbacks,
+    // and the module has no managed at-exit work of its own, so both have nothing left to do here.
+    internal static void RunModuleAtExit()
+    {
+    }
+
+    internal static void RunAtExitHandlers()
+    {
+    }
+
+    [System.Security.SecurityCritical]
+    internal unsafe static int _atexit_m(delegate*<void> func)
+    {
+        int result = -1;
+        if (AtExitListBegin != null && TryEnterMonitor())
+        {
+            try
+            {
+                var begin = (void**)DecodePointer(AtExitListBegin);
+                var end = (void**)DecodePointer(AtExitListEnd);
+                var count = (ulong)(end - begin);
+                if (count == AtExitListSize)
+                {
+                    var grown = System.Runtime.InteropServices.Marshal.ReAllocHGlobal(new System.IntPtr(begin), new System.IntPtr((long)AtExitListSize * 16L));
+                    AtExitListSize = AtExitListSize * 2uL;
+                    begin = (void**)grown.ToPointer();
+                    end = begin + count;
+                    AtExitListBegin = (void**)EncodePointer(begin);
+                }
+
+                *end = EncodePointer(func);
+                AtExitListEnd = (void**)EncodePointer(end + 1);
+                result = 0;
+            }
+            finally
+            {
+                TryExitMonitor();
+            }
+        }
+
+        return result;
+    }
+
+    internal unsafe static void RunAtExitList(void** encodedBegin, void** encodedEnd)
+    {
+        var begin = (void**)DecodePointer(encodedBegin);
+        var end = (void**)DecodePointer(encodedEnd);
+        while (--end >= begin)
+        {
+            ((delegate*<void>)DecodePointer(*end))();
+        }
+
+        System.Runtime.InteropServices.Marshal.FreeHGlobal(new System.IntPtr(begin));
+    }
+
+    [System.Security.SecurityCritical]
+    internal unsafe static void _exit_callback()
+    {
+        if (AtExitListBegin != null)
+        {
+            RunAtExitList(AtExitListBegin, AtExitListEnd);
+            AtExitListBegin = null;
+            AtExitListEnd = null;
+            ReleaseLockDepth();
+        }
+    }
+
+    [System.Security.SecurityCritical]
+    internal unsafe static void _app_exit_callback()
+    {
+        if (__onexitbegin_app_domain != null)
+        {
+            RunAtExitList(__onexitbegin_app_domain, __onexitend_app_domain);
+            __onexitbegin_app_domain = null;
+            __onexitend_app_domain = null;
+            ReleaseLockDepth();
+        }
+    }
+
+    [System.Security.SecurityCritical]
+    internal static object GetLockObject()
+    {
+        var value = GetManagedValue();
+        return (value == null) ? null : ((System.Runtime.InteropServices.GCHandle)value).Target;
+    }
+
+    [System.Security.SecurityCritical]
+    internal unsafe static void StoreManagedValue(object value)
+    {
+        if (ManagedValueHandle == null)
+        {
+            ManagedValueHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(System.Runtime.InteropServices.GCHandle.Alloc(value)).ToPointer();
+        }
+        else
+        {
+            var handle = System.Runtime.InteropServices.GCHandle.FromIntPtr(new System.IntPtr(ManagedValueHandle));
+            handle.Target = value;
+        }
+    }
+
+    [System.Security.SecurityCritical]
+    internal unsafe static void ReleaseManagedValue()
+    {
+        if (ManagedValueHandle != null)
+        {
+            System.Runtime.InteropServices.GCHandle.FromIntPtr(new System.IntPtr(ManagedValueHandle)).Free();
+            ManagedValueHandle = null;
+        }
+    }
+
+    internal unsafe static char* CopyWideChars(char* _First, char* _Last, char* _Dest)
+    {
+        var count = _Last - _First;
+        memmove(_Dest, _First, (ulong)count * 2uL);
+        return _Dest + count;
+    }
+
+    internal unsafe static void* AllocateAligned(ulong _Bytes)
+    {
+        var blockSize = _Bytes + 39uL;
+        if (blockSize <= _Bytes)
+        {
+            ThrowBadArrayLength();
+        }
+
+        var container = (ulong)Allocate(blockSize);
+        var pointer = (container + 39uL) & ~31uL;
+        ((ulong*)pointer)[-1] = container;
+        return (void*)pointer;
+    }
+
+    internal unsafe static void DeallocateBuffer(void* _Pointer, ulong _Bytes)
+    {
+        Deallocate((_Bytes < 4096uL) ? _Pointer : ((void**)_Pointer)[-1]);
+    }
+
+    internal static void ThrowBadArrayLength()
+    {
+        throw new System.OutOfMemoryException("bad array new length");
+    }
+
+    // A vector is its first, last and end pointers; this frees its storage and leaves it empty.
+    internal unsafe static void TidyVector(void** vector)
+    {
+        if (vector[0] != null)
+        {
+            DeallocateBuffer(vector[0], (ulong)((byte*)vector[2] - (byte*)vector[0]));
+            vector[0] = null;
+            vector[1] = null;
+            vector[2] = null;
+        }
+    }
+
+    internal unsafe static void TidyPairVector(std.PairVector* a)
+    {
+        TidyVector((void**)a);
+    }
+
+    internal unsafe static void TidyEntryVector(std.EntryVector* a)
+    {
+        TidyVector((void**)a);
+    }
+
+    internal unsafe static void TidyBlockVector(std.BlockVector* a)
+    {
+        TidyVector((void**)a);
+    }
+
+    internal unsafe static void TidyVariantVector(std.VariantVector* a)
+    {
+        for (var item = ((_variant_t**)a)[0]; item != ((_variant_t**)a)[1]; item++)
+        {
+            ClearVariantValue(item);
+        }
+
+        TidyVector((void**)a);
+    }
+
+    internal unsafe static void ReleaseStringVector(std.StringVector* a)
+    {
+        for (var item = ((StringBufferHandle**)a)[0]; item != ((StringBufferHandle**)a)[1]; item++)
+        {
+            FreeCStringBuffer(item);
+        }
+
+        TidyVector((void**)a);
+    }
+
+    internal unsafe static void TidyStringList(std.StringList* a)
+    {
+        for (var item = ((std.WideString**)a)[0]; item != ((std.WideString**)a)[1]; item++)
+        {
+            TidyWideString(item);
+        }
+
+        TidyVector((void**)a);
+    }
+
+    internal unsafe static void TidyWideString(std.WideString* a)
+    {
+        if (a->_Myres > 7uL)
+        {
+            DeallocateBuffer(*(void**)a->_Buf, (a->_Myres + 1uL) * 2uL);
+        }
+
+        a->_Mysize = 0uL;
+        a->_Myres = 7uL;
+        a->_Buf[0] = '\0';
+    }
+
+    internal unsafe static void CopyWideString(std.WideString* a, std.WideString* _Right)
+    {
+        var size = _Right->_Mysize;
+        var source = (_Right->_Myres > 7uL) ? *(char**)_Right->_Buf : _Right->_Buf;
+        var dest = (size > 7uL) ? AllocateCharBuffer(null, size + 1uL) : a->_Buf;
+        CopyWideChars(source, source + size + 1, dest);
+        if (size > 7uL)
+        {
+            *(char**)a->_Buf = dest;
+        }
+
+        a->_Mysize = size;
+        a->_Myres = (size > 7uL) ? size : 7uL;
+    }
+
+    internal unsafe static void AssignStringListBase(std.StringListBase* a, std.StringListBase* _Right)
+    {
+        var source = ((std.WideString**)_Right)[0];
+        var count = (ulong)(((std.WideString**)_Right)[1] - source);
+        TidyStringList((std.StringList*)a);
+        var dest = AllocateJhBuffer(null, count);
+        for (var i = 0uL; i < count; i++)
+        {
+            CopyWideString(dest + i, source + i);
+        }
+
+        ((std.WideString**)a)[0] = dest;
+        ((std.WideString**)a)[1] = dest + count;
+        ((std.WideString**)a)[2] = dest + count;
+    }
+
+    internal unsafe static char* LowerBoundWideChar(char* _First, char* _Last, char* _Val, std.CharLess _Pred)
+    {
+        var count = _Last - _First;
+        while (count > 0)
+        {
+            var step = count / 2;
+            if (_First[step] < *_Val)
+            {
+                _First = _First + step + 1;
+                count = count - step - 1;
+            }
+            else
+            {
+                count = step;
+            }
+        }
+
+        return _First;
+    }
+
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal unsafe static bool RangesEqualRandomAccess(std.CharRangeIterator first1, std.CharRangeIterator last1, std.CharRangeIterator first2, std.CharRangeIterator last2, std.random_access_iterator_tag firstTag, std.random_access_iterator_tag secondTag)
+    {
+        var count = last1._Ptr - first1._Ptr;
+        if (count != last2._Ptr - first2._Ptr)
+        {
+            return false;
+        }
+
+        for (var i = 0L; i < count; i++)
+        {
+            if (first1._Ptr[i] != first2._Ptr[i])
+            {
+                return false;
+            }
+        }
+
+        return true;
+    }
+
+    // The stored finder is boost's token_finderF<is_any_ofF<wchar_t>>: the sorted set (up to 16 chars in place,
+    // else a pointer to them) at 0, its size at 32, the compress mode at 40 (0 is token_compress_on).
+    internal unsafe static void InvokeStoredFinder(long finder, AdapterHandle* result, std.CharRangeIterator b, std.CharRangeIterator e)
+    {
+        var size = *(ulong*)(finder + 32L);
+        var set = (char*)((size <= 16uL) ? finder : *(long*)finder);
+        var less = default(std.CharLess);
+        var first = b._Ptr;
+        while (first != e._Ptr && !ContainsWideChar(set, set + size, first, less))
+        {
+            first++;
+        }
+
+        var last = first;
+        if (first != e._Ptr)
+        {
+            last++;
+            while (*(int*)(finder + 40L) == 0 && last != e._Ptr && ContainsWideChar(set, set + size, last, less))
+            {
+                last++;
+            }
+        }
+
+        result->m_Begin._Ptr = first;
+        result->m_End._Ptr = last;
+    }
+
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal unsafe static bool CompareSplitIterators(boost.algorithm.SplitIteratorBase* a, boost.algorithm.SplitIteratorBase* x)
+    {
+        if (a->m_bEof || x->m_bEof)
+        {
+            return a->m_bEof == x->m_bEof;
+        }
+
+        return a->m_Match.m_Begin._Ptr == x->m_Match.m_Begin._Ptr && a->m_Match.m_End._Ptr == x->m_Match.m_End._Ptr && a->m_Next._Ptr == x->m_Next._Ptr && a->m_End._Ptr == x->m_End._Ptr;
+    }
+
+    internal unsafe static void DestroyFinderBase(boost.algorithm.detail.FinderBase* a)
+    {
+        var finder = *(long*)a;
+        if (finder != 0L)
+        {
+            if (*(ulong*)(finder + 32L) > 16uL)
+            {
+                Deallocate(*(void**)finder);
+            }
+
+            Deallocate((void*)finder);
+            *(long*)a = 0L;
+        }
+    }
+
+    internal unsafe static void DestroyErrorRecord(ErrorRecordHandle* a)
+    {
+        DestroyFinderBase((boost.algorithm.detail.FinderBase*)a);
+    }
+
+    // A CString points at its chars; before them stand 24 bytes: manager, length, allocated length, references.
+    internal unsafe static ATL.IAtlStringMgr* GetStringManager()
+    {
+        if (StringManager == null)
+        {
+            // The manager starts with its shared empty string, which counts as shared so that it is never written.
+            var nil = (long*)Allocate(32uL);
+            nil[0] = (long)nil;
+            nil[1] = 0L;
+            nil[2] = 2L;
+            nil[3] = 0L;
+            StringManager = (ATL.CAtlStringMgr*)nil;
+        }
+
+        return GetStringManagerInterface(StringManager);
+    }
+
+    internal unsafe static void AttachStringManager(StringHandle* _Str, ATL.IAtlStringMgr* pStringMgr)
+    {
+        *(long*)_Str = (long)pStringMgr + 24L;
+    }
+
+    internal unsafe static void ReleaseStringData(long pData)
+    {
+        if (pData != (long)StringManager && System.Threading.Interlocked.Decrement(ref *(int*)(pData + 16L)) <= 0)
+        {
+            Deallocate((void*)pData);
+        }
+    }
+
+    internal unsafe static void EmptyString(StringHandle* _Str)
+    {
+        var data = *(long*)_Str - 24L;
+        if (*(int*)(data + 8L) != 0)
+        {
+            var manager = *(ATL.IAtlStringMgr**)data;
+            ReleaseStringData(data);
+            AttachStringManager(_Str, manager);
+        }
+    }
+
+    internal unsafe static char* GetStringBuffer(StringHandle* _Str, int nMinBufferLength)
+    {
+        var data = *(long*)_Str - 24L;
+        if (*(int*)(data + 16L) > 1 || *(int*)(data + 12L) < nMinBufferLength)
+        {
+            var length = System.Math.Min(*(int*)(data + 8L), nMinBufferLength);
+            var fresh = (long)Allocate((ulong)AddIntChecked(24, AddIntChecked(nMinBufferLength, 1) * 2));
+            *(long*)fresh = *(long*)data;
+            *(int*)(fresh + 8L) = length;
+            *(int*)(fresh + 12L) = nMinBufferLength;
+            *(int*)(fresh + 16L) = 1;
+            CopyWideChars((char*)(data + 24L), (char*)(data + 24L) + length, (char*)(fresh + 24L));
+            ReleaseStringData(data);
+            *(long*)_Str = fresh + 24L;
+        }
+
+        return *(char**)_Str;
+    }
+
+    internal unsafe static void ReleaseStringBufferLength(StringHandle* _Str, int nNewLength)
+    {
+        var data = *(long*)_Str - 24L;
+        *(int*)(data + 8L) = nNewLength;
+        *(char*)(data + 24L + nNewLength * 2L) = '\0';
+    }
+
+    internal unsafe static void SetWideString(StringHandle* _Str, char* pszSrc)
+    {
+        var length = 0;
+        while (pszSrc != null && pszSrc[length] != '\0')
+        {
+            length++;
+        }
+
+        if (length == 0)
+        {
+            EmptyString(_Str);
+            return;
+        }
+
+        CopyWideChars(pszSrc, pszSrc + length, GetStringBuffer(_Str, length));
+        ReleaseStringBufferLength(_Str, length);
+    }
+
+    internal unsafe static string MarshalCStringToString(StringBufferHandle* _Str)
+    {
+        return new string(_Str->m_pszData, 0, *(int*)((long)_Str->m_pszData - 16L));
+    }
+
+    internal unsafe static ATL.ATLSTRINGRESOURCEIMAGE* GetStringResourceImage(HINSTANCE__* hInstance, HRSRC__* hResource, uint id)
+    {
+        var hGlobal = LoadResource(hInstance, hResource);
+        var image = (hGlobal == null) ? null : (ATL.ATLSTRINGRESOURCEIMAGE*)LockResource(hGlobal);
+        if (image == null)
+        {
+            return null;
+        }
+
+        var imageEnd = (byte*)image + SizeofResource(hInstance, hResource);
+        for (var index = id & 15u; index > 0u && (byte*)image < imageEnd; index--)
+        {
+            image = (ATL.ATLSTRINGRESOURCEIMAGE*)((byte*)image + 2 + image->nLength * 2);
+        }
+
+        return ((byte*)image >= imageEnd || image->nLength == 0) ? null : image;
+    }
+
+    internal static void ThrowHResult(int hr)
+    {
+        System.Runtime.InteropServices.Marshal.ThrowExceptionForHR(hr);
+    }
+
+    internal unsafe static BelretecSystem.Data.DbType GetDataParameterDbType(BelretecIDataParameterImp* this_ptr)
+    {
+        return this_ptr->m_DbType;
+    }
+
+    internal unsafe static void SetDataParameterDbType(BelretecIDataParameterImp* this_ptr, BelretecSystem.Data.DbType* type)
+    {
+        this_ptr->m_DbType = *type;
+    }
+
+    internal unsafe static BelretecSystem.Data.ParameterDirection GetDataParameterDirection(BelretecIDataParameterImp* this_ptr)
+    {
+        return this_ptr->m_Direction;
+    }
+
+    internal unsafe static void SetDataParameterDirection(BelretecIDataParameterImp* this_ptr, BelretecSystem.Data.ParameterDirection* dir)
+    {
+        this_ptr->m_Direction = *dir;
+    }
+
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal unsafe static bool IsDataParameterNullable(BelretecIDataParameterImp* this_ptr)
+    {
+        return this_ptr->m_IsNullable;
+    }
+
+    internal unsafe static void SetDataParameterName(BelretecIDataParameterImp* this_ptr, StringBufferHandle* sName)
+    {
+        AssignWideString(&this_ptr->m_ParameterName, sName->m_pszData);
+    }
+
+    internal unsafe static void SetDataParameterSourceColumn(BelretecIDataParameterImp* this_ptr, StringBufferHandle* sSource)
+    {
+        AssignWideString(&this_ptr->m_SourceColumn, sSource->m_pszData);
+    }
+
+    internal unsafe static BelretecSystem.Data.DataRowVersion GetDataParameterRowVersion(BelretecIDataParameterImp* this_ptr)
+    {
+        return this_ptr->m_SourceVersion;
+    }
+
+    internal unsafe static void SetDataParameterRowVersion(BelretecIDataParameterImp* this_ptr, BelretecSystem.Data.DataRowVersion* ver)
+    {
+        this_ptr->m_SourceVersion = *ver;
+    }
+
+    internal unsafe static void SetDataParameterValue(BelretecIDataParameterImp* this_ptr, _variant_t* val)
+    {
+        VariantCopy((tagVARIANT*)&this_ptr->m_Value, (tagVARIANT*)val);
     }
 }
