@@ -1829,40 +1829,35 @@ internal partial class Module1
         return result;
     }
 
-    internal unsafe static void RunAtExitList(void** encodedBegin, void** encodedEnd)
+    // Runs an at-exit list last-first, frees it and gives back the lock depth that its creation took.
+    internal unsafe static void RunAtExitList(ref void** encodedBegin, ref void** encodedEnd)
     {
-        var begin = (void**)DecodePointer(encodedBegin);
-        var end = (void**)DecodePointer(encodedEnd);
-        while (--end >= begin)
+        if (encodedBegin != null)
         {
-            ((delegate*<void>)DecodePointer(*end))();
-        }
+            var begin = (void**)DecodePointer(encodedBegin);
+            var end = (void**)DecodePointer(encodedEnd);
+            while (--end >= begin)
+            {
+                ((delegate*<void>)DecodePointer(*end))();
+            }
 
-        System.Runtime.InteropServices.Marshal.FreeHGlobal(new System.IntPtr(begin));
+            System.Runtime.InteropServices.Marshal.FreeHGlobal(new System.IntPtr(begin));
+            encodedBegin = null;
+            encodedEnd = null;
+            ReleaseLockDepth();
+        }
     }
 
     [System.Security.SecurityCritical]
     internal unsafe static void _exit_callback()
     {
-        if (AtExitListBegin != null)
-        {
-            RunAtExitList(AtExitListBegin, AtExitListEnd);
-            AtExitListBegin = null;
-            AtExitListEnd = null;
-            ReleaseLockDepth();
-        }
+        RunAtExitList(ref AtExitListBegin, ref AtExitListEnd);
     }
 
     [System.Security.SecurityCritical]
     internal unsafe static void _app_exit_callback()
     {
-        if (__onexitbegin_app_domain != null)
-        {
-            RunAtExitList(__onexitbegin_app_domain, __onexitend_app_domain);
-            __onexitbegin_app_domain = null;
-            __onexitend_app_domain = null;
-            ReleaseLockDepth();
-        }
+        RunAtExitList(ref __onexitbegin_app_domain, ref __onexitend_app_domain);
     }
 
     [System.Security.SecurityCritical]

@@ -4,7 +4,7 @@
 internal unsafe struct StringHandle { internal char* m_pszData; }
 internal unsafe struct StringBufferHandle { internal char* m_pszData; }
 internal unsafe struct AnchorHandle { internal void* _handle; }
-internal unsafe struct AdapterHandle { internal std.CharRangeIterator m_Begin; internal std.CharRangeIterator m_End; }
+internal struct AdapterHandle { internal std.CharRangeIterator m_Begin; internal std.CharRangeIterator m_End; }
 internal struct MarkerHandle { }
 internal struct HINSTANCE__ { }
 internal struct HRSRC__ { }
@@ -145,7 +145,7 @@ namespace msclr.interop.details
 
 namespace ATL
 {
-    internal unsafe struct ATLSTRINGRESOURCEIMAGE { internal ushort nLength; internal char achString; }
+    internal struct ATLSTRINGRESOURCEIMAGE { internal ushort nLength; internal char achString; }
     internal struct CAtlException { internal int m_hr; }
     internal struct IAtlStringMgr { }
     internal struct CAtlStringMgr { }
