@@ -100,8 +100,11 @@ int VariantClear(uint16_t *variant)
     return 0;
 }
 
+/* A copy onto itself keeps the value, as Windows does. */
 int VariantCopy(uint16_t *dest, const uint16_t *src)
 {
+    if (dest == src)
+        return 0;
     VariantClear(dest);
     memcpy(dest, src, 24);
     const char *bstr = *(char *const *)(src + 4);

@@ -41,6 +41,7 @@ public unsafe class ParameterTests
         Marshal.GetNativeVariantForObject("FL350", (IntPtr)value);
         Module1.SetParameterValue(&parameter, (_variant_t*)value);
         Module1.ClearVariantValue((_variant_t*)value);
+        Module1.SetParameterValue(&parameter, &parameter.m_Parameter.m_Value);
         Assert.Equal("FL350", Module1.VARIANT2Object(&parameter.m_Parameter.m_Value));
     }
 
