@@ -520,7 +520,7 @@ internal partial class Module1
         VariantClear((tagVARIANT*)_Str);
     }
 
-    internal unsafe static void ReleaseNValue(ConverterHandle* instance)
+    internal unsafe static void ReleaseConverterHandle(ConverterHandle* instance)
     {
     }
 
@@ -528,7 +528,7 @@ internal partial class Module1
     {
     }
 
-    internal unsafe static void ReleaseVValue(BufferHandle* instance)
+    internal unsafe static void ReleaseBufferHandle(BufferHandle* instance)
     {
     }
 
@@ -735,7 +735,7 @@ internal partial class Module1
         return 1152921504606846975uL;
     }
 
-    internal unsafe static std.EntryItem* AllocateEiBuffer(std.EntryAllocator* __formal, ulong _Count)
+    internal unsafe static std.EntryItem* AllocateEntryBuffer(std.EntryAllocator* __formal, ulong _Count)
     {
         if (_Count > 1152921504606846975uL)
         {
@@ -746,7 +746,7 @@ internal partial class Module1
         return (std.EntryItem*)((_Size == 0uL) ? null : ((_Size < 4096uL) ? Allocate(_Size) : AllocateAligned(_Size)));
     }
 
-    internal unsafe static std.BlockItem* AllocateBgBuffer(std.BlockAllocator* __formal, ulong _Count)
+    internal unsafe static std.BlockItem* AllocateBlockBuffer(std.BlockAllocator* __formal, ulong _Count)
     {
         if (_Count > 1152921504606846975uL)
         {
@@ -1130,7 +1130,7 @@ internal partial class Module1
         return CompareSplitIterators((boost.algorithm.SplitIteratorBase*)a, (boost.algorithm.SplitIteratorBase*)x);
     }
 
-    internal unsafe static std.WideString* AllocateJhBuffer(std.WideStringAllocator* __formal, ulong _Count)
+    internal unsafe static std.WideString* AllocateWideStringBuffer(std.WideStringAllocator* __formal, ulong _Count)
     {
         if (_Count > 576460752303423487uL)
         {
@@ -2011,7 +2011,7 @@ internal partial class Module1
         var source = ((std.WideString**)_Right)[0];
         var count = (ulong)(((std.WideString**)_Right)[1] - source);
         TidyStringList((std.StringList*)a);
-        var dest = AllocateJhBuffer(null, count);
+        var dest = AllocateWideStringBuffer(null, count);
         for (var i = 0uL; i < count; i++)
         {
             CopyWideString(dest + i, source + i);
