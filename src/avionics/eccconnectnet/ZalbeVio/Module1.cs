@@ -468,7 +468,7 @@ internal partial class Module1
 
     internal unsafe static void* GetInitializerAddress(ATL.ATLImplementationDetails.CAtlStringMgrStaticInitializer* instance)
     {
-        return (void*)instance;
+        return instance;
     }
 
     internal unsafe static void InitStringManagerStatic()
@@ -478,7 +478,7 @@ internal partial class Module1
 
     internal unsafe static ATL.CAtlException* SetExceptionHResult(ATL.CAtlException* _Result, int hr)
     {
-        *((int*)_Result + 0) = hr;
+        *(int*)_Result = hr;
         return _Result;
     }
 
@@ -577,17 +577,14 @@ internal partial class Module1
     [System.Security.SecuritySafeCritical]
     internal unsafe static object GetGCHandleTarget(AnchorHandle* _Ptr)
     {
-        var temp = new System.IntPtr(*(long*)_Ptr);
-        var handle = (System.Runtime.InteropServices.GCHandle)temp;
-        return handle.Target;
+        return ((System.Runtime.InteropServices.GCHandle)new System.IntPtr(*(long*)_Ptr)).Target;
     }
 
     [System.Security.SecurityCritical]
     [System.Diagnostics.DebuggerStepThrough]
     internal unsafe static AnchorHandle* SetGCHandleTarget(AnchorHandle* a, object t)
     {
-        var temp = new System.IntPtr(*(long*)a);
-        var handle = (System.Runtime.InteropServices.GCHandle)temp;
+        var handle = (System.Runtime.InteropServices.GCHandle)new System.IntPtr(*(long*)a);
         handle.Target = t;
         return a;
     }
@@ -960,8 +957,7 @@ internal partial class Module1
 
     internal unsafe static object VARIANT2Object(_variant_t* vt)
     {
-        var pointer = new System.IntPtr((void*)vt);
-        return System.Runtime.InteropServices.Marshal.GetObjectForNativeVariant(pointer);
+        return System.Runtime.InteropServices.Marshal.GetObjectForNativeVariant(new System.IntPtr(vt));
     }
 
     internal unsafe static string CString2String(StringBufferHandle* str)
@@ -978,9 +974,7 @@ internal partial class Module1
     [System.Diagnostics.DebuggerStepThrough]
     internal unsafe static void FreeGCHandle(AnchorHandle* a)
     {
-        var temp = new System.IntPtr(*(long*)a);
-        var handle = (System.Runtime.InteropServices.GCHandle)temp;
-        handle.Free();
+        ((System.Runtime.InteropServices.GCHandle)new System.IntPtr(*(long*)a)).Free();
         *(long*)a = 0L;
     }
 
@@ -1108,8 +1102,7 @@ internal partial class Module1
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal unsafe static bool ContainsWideChar(char* _First, char* _Last, char* _Val, std.CharLess _Pred)
     {
-        var less = _Pred;
-        var found = LowerBoundWideChar(_First, _Last, _Val, less);
+        var found = LowerBoundWideChar(_First, _Last, _Val, _Pred);
         return _Last != found && *_Val >= *found;
     }
 
@@ -1147,19 +1140,19 @@ internal partial class Module1
         {
             var num = *_Mid;
             *_Mid = *_First;
-            *_First = (char)num;
+            *_First = num;
         }
 
         if (*_Last < *_Mid)
         {
             var num2 = *_Last;
             *_Last = *_Mid;
-            *_Mid = (char)num2;
+            *_Mid = num2;
             if (*_Mid < *_First)
             {
                 var num3 = *_Mid;
                 *_Mid = *_First;
-                *_First = (char)num3;
+                *_First = num3;
             }
         }
     }
@@ -1176,9 +1169,7 @@ internal partial class Module1
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static bool RangesEqual(std.CharRangeIterator first1, std.CharRangeIterator last1, std.CharRangeIterator first2, std.CharRangeIterator last2)
     {
-        std.random_access_iterator_tag firstTag = default(std.random_access_iterator_tag);
-        std.random_access_iterator_tag secondTag = default(std.random_access_iterator_tag);
-        return RangesEqualRandomAccess(first1, last1, first2, last2, firstTag, secondTag);
+        return RangesEqualRandomAccess(first1, last1, first2, last2, default(std.random_access_iterator_tag), default(std.random_access_iterator_tag));
     }
 
     internal unsafe static void ReleaseStdException(std.exception* instance)
@@ -1282,7 +1273,7 @@ internal partial class Module1
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal unsafe static bool __scrt_is_safe_for_managed_code()
     {
-        if (__scrt_native_dllmain_reason - 0u <= 1)
+        if (__scrt_native_dllmain_reason <= 1)
         {
             return false;
         }
@@ -1469,17 +1460,14 @@ internal partial class Module1
     [System.Security.SecuritySafeCritical]
     internal unsafe static string GetLanguageErrorMessage(MarkerHandle* a)
     {
-        var temp = new System.IntPtr(*(long*)a);
-        var handle = (System.Runtime.InteropServices.GCHandle)temp;
-        return (string)handle.Target;
+        return (string)((System.Runtime.InteropServices.GCHandle)new System.IntPtr(*(long*)a)).Target;
     }
 
     [System.Security.SecurityCritical]
     [System.Diagnostics.DebuggerStepThrough]
     internal unsafe static MarkerHandle* SetLanguageErrorMessage(MarkerHandle* a, string t)
     {
-        var temp = new System.IntPtr(*(long*)a);
-        var handle = (System.Runtime.InteropServices.GCHandle)temp;
+        var handle = (System.Runtime.InteropServices.GCHandle)new System.IntPtr(*(long*)a);
         handle.Target = t;
         return a;
     }
@@ -1488,9 +1476,7 @@ internal partial class Module1
     [System.Security.SecurityCritical]
     internal unsafe static void FreeLanguageHandle(MarkerHandle* a)
     {
-        var temp = new System.IntPtr(*(long*)a);
-        var handle = (System.Runtime.InteropServices.GCHandle)temp;
-        handle.Free();
+        ((System.Runtime.InteropServices.GCHandle)new System.IntPtr(*(long*)a)).Free();
         *(long*)a = 0L;
     }
 
@@ -1498,8 +1484,7 @@ internal partial class Module1
     [System.Security.SecuritySafeCritical]
     internal unsafe static MarkerHandle* AllocLanguageHandle(MarkerHandle* a)
     {
-        System.IntPtr temp = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(null);
-        *(long*)a = (long)temp.ToPointer();
+        *(long*)a = (long)((System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(null)).ToPointer();
         return a;
     }
 
@@ -1509,8 +1494,7 @@ internal partial class Module1
     {
         if (ManagedValueHandle != null)
         {
-            var temp = new System.IntPtr(ManagedValueHandle);
-            return (System.ValueType)System.Runtime.InteropServices.GCHandle.FromIntPtr(temp);
+            return (System.ValueType)System.Runtime.InteropServices.GCHandle.FromIntPtr(new System.IntPtr(ManagedValueHandle));
         }
         else
         {
@@ -1544,14 +1528,14 @@ internal partial class Module1
             LockDepth = 0;
         }
 
-        LockDepth = LockDepth + 1;
+        LockDepth++;
     }
 
     [System.Diagnostics.DebuggerStepThrough]
     [System.Security.SecurityCritical]
     internal static void ExitLockDepth()
     {
-        LockDepth = LockDepth + -1;
+        LockDepth--;
         if (LockDepth == 0)
         {
             ReleaseManagedValue();
@@ -1622,12 +1606,10 @@ internal partial class Module1
     [System.Security.SecurityCritical]
     internal unsafe static int _initatexit_m()
     {
-        bool flag = true;
         int result = 0;
-        if (EnsureManagedValue() == flag)
+        if (EnsureManagedValue())
         {
-            var addrOutOfHeap = System.Runtime.InteropServices.Marshal.AllocHGlobal(256);
-            AtExitListBegin = (void**)EncodePointer(addrOutOfHeap.ToPointer());
+            AtExitListBegin = (void**)EncodePointer(System.Runtime.InteropServices.Marshal.AllocHGlobal(256).ToPointer());
             AtExitListEnd = AtExitListBegin;
             AtExitListSize = 32uL;
             result = 1;
@@ -1640,11 +1622,9 @@ internal partial class Module1
     [System.Security.SecurityCritical]
     internal unsafe static int _initatexit_app_domain()
     {
-        bool flag = true;
-        if (EnsureManagedValue() == flag)
+        if (EnsureManagedValue())
         {
-            var addrOutOfHeap = System.Runtime.InteropServices.Marshal.AllocHGlobal(256);
-            __onexitbegin_app_domain = (void**)EncodePointer(addrOutOfHeap.ToPointer());
+            __onexitbegin_app_domain = (void**)EncodePointer(System.Runtime.InteropServices.Marshal.AllocHGlobal(256).ToPointer());
             __onexitend_app_domain = __onexitbegin_app_domain;
             __exit_list_size_app_domain = 32uL;
         }
@@ -1667,9 +1647,7 @@ internal partial class Module1
     [System.Diagnostics.DebuggerStepThrough]
     internal unsafe static delegate*<void*> ResolveMethodPointer(delegate*<void*> methodToken)
     {
-        var temp = GetThisModuleHandle().ResolveMethodHandle((int)(nint)methodToken);
-        var functionPointer = temp.GetFunctionPointer();
-        return (delegate*<void*>)functionPointer.ToPointer();
+        return (delegate*<void*>)GetThisModuleHandle().ResolveMethodHandle((int)(nint)methodToken).GetFunctionPointer().ToPointer();
     }
 
     [System.Runtime.CompilerServices.FixedAddressValueType]
