@@ -1031,7 +1031,7 @@ internal partial class Module1
     internal static int AddIntChecked(int tLeft, int tRight)
     {
         int result = 0;
-        if (0x7fffffff - tLeft >= tRight)
+        if (int.MaxValue - tLeft >= tRight)
         {
             result = tLeft + tRight;
         }
@@ -1286,7 +1286,7 @@ internal partial class Module1
     [System.Security.SecuritySafeCritical]
     internal static unsafe int KeepAliveCookie(void* cookie)
     {
-        System.GC.KeepAlive(2147483647);
+        System.GC.KeepAlive(int.MaxValue);
         return 0;
     }
 
