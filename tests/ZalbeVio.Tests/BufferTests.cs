@@ -2,7 +2,7 @@ using System;
 using System.Runtime.InteropServices;
 using Xunit;
 
-// Checked copies, native buffers and containers, wide-char algorithms, token splitting (jobs 3, 4, 12, 13).
+// Checked copies, native buffers and containers, wide-char algorithms, token splitting.
 public unsafe class BufferTests
 {
     [Theory]

@@ -4,7 +4,7 @@ using System.Reflection;
 using Language;
 using Xunit;
 
-// Module start and unload, at-exit lists, the module lock, method pointers (jobs 1, 2, 14).
+// Module start and unload, at-exit lists, the module lock, method pointers.
 public unsafe class ModuleTests
 {
     private static readonly List<string> Ran = new List<string>();

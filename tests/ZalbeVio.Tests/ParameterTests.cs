@@ -3,7 +3,7 @@ using System.Runtime.InteropServices;
 using BelretecSystem.Data;
 using Xunit;
 
-// Data-parameter properties, managed handles, native pointer holders (jobs 9, 10, 11).
+// Data-parameter properties, managed handles, native pointer holders.
 public unsafe class ParameterTests
 {
     [Fact]

@@ -4,7 +4,7 @@ using System.Runtime.InteropServices;
 using System.Text;
 using Xunit;
 
-// CString text, string resources, HRESULT errors, VARIANT values (jobs 5, 6, 7, 8).
+// CString text, string resources, HRESULT errors, VARIANT values.
 public unsafe class TextTests
 {
     [Fact]
