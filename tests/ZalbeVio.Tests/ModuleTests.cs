@@ -33,7 +33,7 @@ public unsafe class ModuleTests
     {
         Assert.Equal(1, Module1.InitializationCount);
         Assert.Equal(1, Module1.ModuleReferenceCount);
-        Assert.All(new[] { Module1.SavedProgressA, Module1.SavedProgressB, Module1.SavedProgressC, Module1.SavedProgressD }, p => Assert.Equal(Progress.Finished, p));
+        Assert.All(new[] { Module1.DefaultDomainProgress, Module1.AppDomainProgress, Module1.InitializationCountProgress, Module1.UnloadEventsProgress }, p => Assert.Equal(Progress.Finished, p));
         Assert.True(Module1.AtExitListBegin != null && Module1.__onexitbegin_app_domain != null);
         Assert.True(Module1.ManagedExitPending && Module1.NativeTermPending);
         Assert.Contains(new EventHandler(Module1.OnDomainUnload), ModuleUninitializer._ModuleUninitializer.handlers);
@@ -48,7 +48,7 @@ public unsafe class ModuleTests
             var e = Assert.Throws<ModuleLoadException>(() => Load());
             Assert.Equal("The C++ module failed to load while attempting to initialize the default appdomain.\n", e.Message);
             Assert.IsType<ModuleLoadException>(e.InnerException);
-            Assert.Equal(Progress.Started, Module1.SavedProgressA);
+            Assert.Equal(Progress.Started, Module1.DefaultDomainProgress);
             Assert.Equal(1, Module1.ModuleReferenceCount);
         }
         finally

@@ -1,13 +1,13 @@
 internal partial class Module1
 {
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static int InitializeFlag;
+    internal static int UninitializedFlag;
 
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static Language.Progress SavedProgressA;
+    internal static Language.Progress DefaultDomainProgress;
 
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static Language.Progress SavedProgressB;
+    internal static Language.Progress AppDomainProgress;
 
     [System.Runtime.CompilerServices.FixedAddressValueType]
     internal static int InitializationCount;
@@ -16,10 +16,10 @@ internal partial class Module1
     internal static bool ShutdownPending;
 
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static Language.Progress SavedProgressC;
+    internal static Language.Progress InitializationCountProgress;
 
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static Language.Progress SavedProgressD;
+    internal static Language.Progress UnloadEventsProgress;
 
     [System.Runtime.CompilerServices.FixedAddressValueType]
     internal static unsafe void** __onexitend_app_domain;
@@ -1308,9 +1308,9 @@ internal partial class Module1
         InitializationCount = 0;
     }
 
-    internal static void ResetInitializeFlag()
+    internal static void ResetUninitializedFlag()
     {
-        InitializeFlag = 0;
+        UninitializedFlag = 0;
     }
 
     internal static void ResetShutdownPending()
@@ -1318,24 +1318,24 @@ internal partial class Module1
         ShutdownPending = false;
     }
 
-    internal static void ResetSavedProgressC()
+    internal static void ResetInitializationCountProgress()
     {
-        SavedProgressC = default(Language.Progress);
+        InitializationCountProgress = default(Language.Progress);
     }
 
-    internal static void ResetSavedProgressA()
+    internal static void ResetDefaultDomainProgress()
     {
-        SavedProgressA = default(Language.Progress);
+        DefaultDomainProgress = default(Language.Progress);
     }
 
-    internal static void ResetSavedProgressD()
+    internal static void ResetUnloadEventsProgress()
     {
-        SavedProgressD = default(Language.Progress);
+        UnloadEventsProgress = default(Language.Progress);
     }
 
-    internal static void ResetSavedProgressB()
+    internal static void ResetAppDomainProgress()
     {
-        SavedProgressB = default(Language.Progress);
+        AppDomainProgress = default(Language.Progress);
     }
 
     [System.Security.SecuritySafeCritical]
@@ -1380,7 +1380,7 @@ internal partial class Module1
     [System.Security.SecurityCritical]
     internal static void OnDomainUnload(object sender, System.EventArgs e)
     {
-        if (InitializationCount != 0 && System.Threading.Interlocked.Exchange(ref InitializeFlag, 1) == 0)
+        if (InitializationCount != 0 && System.Threading.Interlocked.Exchange(ref UninitializedFlag, 1) == 0)
         {
             bool flag = System.Threading.Interlocked.Decrement(ref ModuleReferenceCount) == 0;
             RunAppExitCallback();
@@ -1701,25 +1701,25 @@ internal partial class Module1
     internal unsafe static void InitializeLanguageSupportCore(Language.LanguageSupport* a)
     {
         ResetInitializationCount();
-        ResetInitializeFlag();
+        ResetUninitializedFlag();
         ResetShutdownPending();
-        ResetSavedProgressA();
-        ResetSavedProgressB();
-        ResetSavedProgressC();
-        ResetSavedProgressD();
-        SavedProgressA = Language.Progress.Started;
+        ResetDefaultDomainProgress();
+        ResetAppDomainProgress();
+        ResetInitializationCountProgress();
+        ResetUnloadEventsProgress();
+        DefaultDomainProgress = Language.Progress.Started;
         HandleDefaultAppDomainFailure(a);
-        SavedProgressA = Language.Progress.Finished;
-        SavedProgressB = Language.Progress.Started;
+        DefaultDomainProgress = Language.Progress.Finished;
+        AppDomainProgress = Language.Progress.Started;
         SetLanguageErrorMessage((MarkerHandle*)a, "The C++ module failed to load during appdomain initialization.\n");
         _initatexit_app_domain();
-        SavedProgressB = Language.Progress.Finished;
-        SavedProgressC = Language.Progress.Started;
+        AppDomainProgress = Language.Progress.Finished;
+        InitializationCountProgress = Language.Progress.Started;
         InitializationCount = InitializationCount + 1;
-        SavedProgressC = Language.Progress.Finished;
-        SavedProgressD = Language.Progress.Started;
+        InitializationCountProgress = Language.Progress.Finished;
+        UnloadEventsProgress = Language.Progress.Started;
         RegisterUnloadEvents(a);
-        SavedProgressD = Language.Progress.Finished;
+        UnloadEventsProgress = Language.Progress.Finished;
     }
 
     [System.Security.SecurityCritical]
