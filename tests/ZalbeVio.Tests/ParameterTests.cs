@@ -1,6 +1,6 @@
 using System;
+using System.Data;
 using System.Runtime.InteropServices;
-using BelretecSystem.Data;
 using Xunit;
 
 // Data-parameter properties, managed handles, native pointer holders.

@@ -836,22 +836,22 @@ internal partial class Module1
     {
     }
 
-    internal unsafe static BelretecSystem.Data.DbType GetParameterDbType(BelretecDbParameterImp* this_ptr)
+    internal unsafe static System.Data.DbType GetParameterDbType(BelretecDbParameterImp* this_ptr)
     {
         return GetDataParameterDbType((BelretecIDataParameterImp*)this_ptr);
     }
 
-    internal unsafe static void SetParameterDbType(BelretecDbParameterImp* this_ptr, BelretecSystem.Data.DbType* type)
+    internal unsafe static void SetParameterDbType(BelretecDbParameterImp* this_ptr, System.Data.DbType* type)
     {
         SetDataParameterDbType((BelretecIDataParameterImp*)this_ptr, type);
     }
 
-    internal unsafe static BelretecSystem.Data.ParameterDirection GetParameterDirection(BelretecDbParameterImp* this_ptr)
+    internal unsafe static System.Data.ParameterDirection GetParameterDirection(BelretecDbParameterImp* this_ptr)
     {
         return GetDataParameterDirection((BelretecIDataParameterImp*)this_ptr);
     }
 
-    internal unsafe static void SetParameterDirection(BelretecDbParameterImp* this_ptr, BelretecSystem.Data.ParameterDirection* dir)
+    internal unsafe static void SetParameterDirection(BelretecDbParameterImp* this_ptr, System.Data.ParameterDirection* dir)
     {
         SetDataParameterDirection((BelretecIDataParameterImp*)this_ptr, dir);
     }
@@ -872,12 +872,12 @@ internal partial class Module1
         SetDataParameterSourceColumn((BelretecIDataParameterImp*)this_ptr, sSource);
     }
 
-    internal unsafe static BelretecSystem.Data.DataRowVersion GetParameterRowVersion(BelretecDbParameterImp* this_ptr)
+    internal unsafe static System.Data.DataRowVersion GetParameterRowVersion(BelretecDbParameterImp* this_ptr)
     {
         return GetDataParameterRowVersion((BelretecIDataParameterImp*)this_ptr);
     }
 
-    internal unsafe static void SetParameterRowVersion(BelretecDbParameterImp* this_ptr, BelretecSystem.Data.DataRowVersion* ver)
+    internal unsafe static void SetParameterRowVersion(BelretecDbParameterImp* this_ptr, System.Data.DataRowVersion* ver)
     {
         SetDataParameterRowVersion((BelretecIDataParameterImp*)this_ptr, ver);
     }
@@ -2211,22 +2211,22 @@ internal partial class Module1
         System.Runtime.InteropServices.Marshal.ThrowExceptionForHR(hr);
     }
 
-    internal unsafe static BelretecSystem.Data.DbType GetDataParameterDbType(BelretecIDataParameterImp* this_ptr)
+    internal unsafe static System.Data.DbType GetDataParameterDbType(BelretecIDataParameterImp* this_ptr)
     {
         return this_ptr->m_DbType;
     }
 
-    internal unsafe static void SetDataParameterDbType(BelretecIDataParameterImp* this_ptr, BelretecSystem.Data.DbType* type)
+    internal unsafe static void SetDataParameterDbType(BelretecIDataParameterImp* this_ptr, System.Data.DbType* type)
     {
         this_ptr->m_DbType = *type;
     }
 
-    internal unsafe static BelretecSystem.Data.ParameterDirection GetDataParameterDirection(BelretecIDataParameterImp* this_ptr)
+    internal unsafe static System.Data.ParameterDirection GetDataParameterDirection(BelretecIDataParameterImp* this_ptr)
     {
         return this_ptr->m_Direction;
     }
 
-    internal unsafe static void SetDataParameterDirection(BelretecIDataParameterImp* this_ptr, BelretecSystem.Data.ParameterDirection* dir)
+    internal unsafe static void SetDataParameterDirection(BelretecIDataParameterImp* this_ptr, System.Data.ParameterDirection* dir)
     {
         this_ptr->m_Direction = *dir;
     }
@@ -2247,12 +2247,12 @@ internal partial class Module1
         AssignWideString(&this_ptr->m_SourceColumn, sSource->m_pszData);
     }
 
-    internal unsafe static BelretecSystem.Data.DataRowVersion GetDataParameterRowVersion(BelretecIDataParameterImp* this_ptr)
+    internal unsafe static System.Data.DataRowVersion GetDataParameterRowVersion(BelretecIDataParameterImp* this_ptr)
     {
         return this_ptr->m_SourceVersion;
     }
 
-    internal unsafe static void SetDataParameterRowVersion(BelretecIDataParameterImp* this_ptr, BelretecSystem.Data.DataRowVersion* ver)
+    internal unsafe static void SetDataParameterRowVersion(BelretecIDataParameterImp* this_ptr, System.Data.DataRowVersion* ver)
     {
         this_ptr->m_SourceVersion = *ver;
     }

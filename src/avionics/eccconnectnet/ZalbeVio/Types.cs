@@ -16,12 +16,12 @@ internal enum __scrt_native_startup_state { uninitialized, initializing, initial
 
 internal struct BelretecIDataParameterImp
 {
-    internal BelretecSystem.Data.DbType m_DbType;
-    internal BelretecSystem.Data.ParameterDirection m_Direction;
+    internal System.Data.DbType m_DbType;
+    internal System.Data.ParameterDirection m_Direction;
     internal StringBufferHandle m_ParameterName;
     internal StringBufferHandle m_SourceColumn;
     internal _variant_t m_Value;
-    internal BelretecSystem.Data.DataRowVersion m_SourceVersion;
+    internal System.Data.DataRowVersion m_SourceVersion;
     internal bool m_IsNullable;
 }
 
@@ -252,9 +252,6 @@ namespace BelretecSystem
 
 namespace BelretecSystem.Data
 {
-    internal enum DbType { AnsiString = 0, Binary = 1, Byte = 2, Boolean = 3, Currency = 4, Date = 5, DateTime = 6, Decimal = 7, Double = 8, Guid = 9, Int16 = 10, Int32 = 11, Int64 = 12, Object = 13, SByte = 14, Single = 15, String = 16, Time = 17, UInt16 = 18, UInt32 = 19, UInt64 = 20, VarNumeric = 21, AnsiStringFixedLength = 22, StringFixedLength = 23, Xml = 25, DateTime2 = 26, DateTimeOffset = 27 }
-    internal enum ParameterDirection { Input = 1, Output = 2, InputOutput = 3, ReturnValue = 6 }
-    internal enum DataRowVersion { Original = 256, Current = 512, Proposed = 1024, Default = 1536 }
     internal struct DataRow { }
     internal struct DataSet { }
     internal struct DataTable { }
